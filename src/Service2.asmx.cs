@@ -1,0 +1,1010 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Linq;
+using System.Linq;
+using System.Text;
+using System.Web;
+using System.Web.Services;
+using System.Web.Script.Serialization;
+using System.Web.Script.Services;
+using Utils;
+using System.Xml;
+using System.Text.RegularExpressions;
+using System.Net;
+using System.Net.Mail;
+using System.Reflection;
+
+namespace CustomerService
+{
+    /// <summary>
+    /// Summary description for Service2
+    /// </summary>
+    [WebService(Namespace = "http://tempuri.org/")]
+    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
+    [System.ComponentModel.ToolboxItem(false)]
+    public class Service2 : System.Web.Services.WebService
+    {
+
+        [WebMethod]
+        [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
+        public string GetAllVehicleFaresApp(long defaultclientId, string fromAddresss, string toAddresss, string fromType, string toType, string viaPoints, string hashKey)
+        {
+            DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext();
+            List<spGetFare_LocationVise1Result> faresList = new List<spGetFare_LocationVise1Result>();
+            try 
+            {
+                if (fromType.ToStr().Trim() == string.Empty) fromType = "Address";
+                if (toType.ToStr().Trim() == string.Empty) toType = "Address";
+
+                string locType = fromType.ToStr().ToLower();
+                string fromAddresss2 = fromAddresss.ToStr().ToUpper();
+                string toAddresss2 = toAddresss.ToStr().ToUpper();
+                decimal distance = 0.00M;
+
+
+                string splitChar = "***";
+
+                if (!string.IsNullOrEmpty(viaPoints))
+                {
+                    viaPoints = viaPoints.Replace("<<<", splitChar);
+                    viaPoints = viaPoints + toAddresss + splitChar + toType + ">>>";
+
+                }
+                else
+                {
+                    if (fromType.ToLower() == "address")
+                        fromAddresss = GetHalfPostCodeMatch(fromAddresss2);
+                    else
+                        fromAddresss = GetPostCodeMatch(fromAddresss2);
+
+                    if (toType.ToLower() == "address")
+                        toAddresss = GetHalfPostCodeMatch(toAddresss2);
+                    else
+                        toAddresss = GetPostCodeMatch(toAddresss2);
+                }
+                string[] array1 = viaPoints.Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                string firstPoint = fromAddresss;
+                string lastPoint = toAddresss;
+
+                if (array1 != null && array1.Count() > 0)
+                {
+                    int arrayLenth = array1.Count();
+                    string matchValue = string.Empty;
+                    string[] tempArray = null;
+                    string[] tempArray2 = null;
+
+                    for (int i = 0; i < arrayLenth; i++)
+                    {
+                        tempArray = array1[i].Split(new[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
+                        if (i == 0)
+                        {
+                            toAddresss = tempArray[0].ToStr();
+                            toType = tempArray[1].ToStr();
+
+                        }
+                        else
+                        {
+                            tempArray2 = array1[i - 1].Split(new[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
+                            fromAddresss = tempArray2[0].ToStr();
+                            fromType = tempArray2[1].ToStr();
+                            toAddresss = tempArray[0].ToStr();
+                            toType = tempArray[1].ToStr();
+
+                            if (fromType.ToLower() == "address")
+                                fromAddresss2 = GetHalfPostCodeMatch(fromAddresss);
+                            else
+                                fromAddresss2 = GetPostCodeMatch(fromAddresss);
+                        }
+
+
+                        if (fromType.ToLower() == "address")
+                            fromAddresss2 = GetHalfPostCodeMatch(fromAddresss);
+                        else
+                            fromAddresss2 = GetPostCodeMatch(fromAddresss);
+
+                        if (toType.ToLower() == "address")
+                            toAddresss2 = GetHalfPostCodeMatch(toAddresss);
+                        else
+                            toAddresss2 = GetPostCodeMatch(toAddresss);
+
+                        distance += CalculateDistance(fromAddresss, toAddresss);
+                        fromAddresss = toAddresss;
+                        fromType = toType;
+
+
+                    }
+                }
+                else
+                {
+                    distance = CalculateDistance(fromAddresss2, toAddresss2);
+                }
+
+
+                int fromLocID = 4;
+                int toLocID = 4;
+
+                if (fromType.ToLower().Trim() == "airport") fromLocID = 1;
+                else if (fromType.ToLower().Trim() == "station") fromLocID = 2;
+                else fromLocID = 3;
+
+                if (toType.ToLower().Trim() == "airport") toLocID = 1;
+                else if (toType.ToLower().Trim() == "station") toLocID = 2;
+                else toLocID = 3;
+
+
+                var list = objDataContext.SP_GetVechileDetail(defaultclientId, fromAddresss2, toAddresss2, fromLocID, toLocID, distance)
+           
+
+                    .Select(a => new
+                    {
+                        Id = a.vehicleID,
+                        Name = a.Name,
+                        TotalPassengers = 0,
+                        TotalHandLuggages = a.HandLuggages,
+                        TotalLuggages = a.NoOfLuggages,
+                        TotalPassenger = a.NoOfPassengers,
+                        SortOrder = 0,
+                        ViewFare = (decimal?)null,
+                        AddCalcFare = (decimal?)a.oneWayFare,
+                        ReturnFare = a.oneWayFare * 2,
+                    }).OrderBy(a=>a.SortOrder);
+
+                return new JavaScriptSerializer().Serialize(list.ToList());
+
+            }
+            catch (Exception ex)
+            {
+                objDataContext.Dispose();
+                return "Problem on getting fares " + ex.Message;
+            }
+            
+        }
+
+        [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
+        [WebMethod]
+        public string GetVehicleFaresApp(long defaultclientId, string vehicleName, string fromAddresss, string toAddresss, string fromType, string toType, string viaPoints, string hashKey)
+        {
+            DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext();
+            List<spGetFare_LocationVise1Result> faresList = new List<spGetFare_LocationVise1Result>();
+            try
+            {
+                 if (fromType.ToStr().Trim() == string.Empty) fromType = "Address";
+                 if (toType.ToStr().Trim() == string.Empty) toType = "Address";
+
+                string locType = fromType.ToStr().ToLower();
+                string fromAddresss2 = fromAddresss.ToStr().ToUpper();
+                string toAddresss2 = toAddresss.ToStr().ToUpper();
+                decimal distance = 0.00M;
+ 
+
+                if (!string.IsNullOrEmpty(viaPoints))
+                {
+                    viaPoints = viaPoints + toAddresss + "<<<" + toType + ">>>";
+
+                }
+                else
+                {
+                    if (fromType.ToLower() == "address")
+                        fromAddresss = GetHalfPostCodeMatch(fromAddresss2);
+                    else
+                        fromAddresss = GetPostCodeMatch(fromAddresss2);
+
+                    if (toType.ToLower() == "address")
+                        toAddresss = GetHalfPostCodeMatch(toAddresss2);
+                    else
+                        toAddresss = GetPostCodeMatch(toAddresss2);
+                }
+                string[] array1 = viaPoints.Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                string firstPoint = fromAddresss;
+                string lastPoint = toAddresss;
+
+                if (array1 != null && array1.Count() > 0)
+                {
+                    int arrayLenth = array1.Count();
+                    string matchValue=string.Empty;
+                    string[]tempArray=null;
+                    string[]tempArray2=null;
+
+                    for (int i = 0; i < arrayLenth; i++)
+                    {
+                         tempArray = array1[i].Split(new[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
+                         if (i == 0)
+                         {
+                             toAddresss = tempArray[0].ToStr();
+                             toType = tempArray[1].ToStr();
+
+                         }
+                         else
+                         {
+                             tempArray2 = array1[i - 1].Split(new[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
+                             fromAddresss = tempArray2[0].ToStr();
+                             fromType = tempArray2[1].ToStr();
+                             toAddresss = tempArray[0].ToStr();
+                             toType = tempArray[1].ToStr();
+
+                             if (fromType.ToLower() == "address")
+                                 fromAddresss2 = GetHalfPostCodeMatch(fromAddresss);
+                             else
+                                 fromAddresss2 = GetPostCodeMatch(fromAddresss);
+                         }
+                         
+
+                         if (fromType.ToLower() == "address")
+                             fromAddresss2 = GetHalfPostCodeMatch(fromAddresss);
+                         else
+                             fromAddresss2 = GetPostCodeMatch(fromAddresss);
+
+                         if (toType.ToLower() == "address")
+                         toAddresss2 = GetHalfPostCodeMatch(toAddresss);
+                         else
+                             toAddresss2 = GetPostCodeMatch(toAddresss);
+
+                        distance += CalculateDistance(fromAddresss, toAddresss);
+                        fromAddresss = toAddresss;
+                        fromType = toType;
+
+
+                    }
+                }
+                else
+                {
+                    distance += CalculateDistance(fromAddresss2, toAddresss2);
+                }
+
+
+                int fromLocID = 4;
+                int toLocID = 4;
+
+                if (fromType.ToLower().Trim() == "airport") fromLocID = 1;
+                else if (fromType.ToLower().Trim() == "station") fromLocID = 2;
+                else fromLocID = 3;
+
+                if (toType.ToLower().Trim() == "airport") toLocID = 1;
+                else if (toType.ToLower().Trim() == "station") toLocID = 2;
+                else toLocID = 3;
+
+
+           var list = objDataContext.SP_GetVechileDetail(defaultclientId , fromAddresss2, toAddresss2, fromLocID, toLocID, distance)
+           .AsEnumerable().Where(c => c.Name != null && c.Name.ToUpper() == vehicleName.ToUpper()).Select(a => new
+                    {
+                        Id = a.vehicleID,
+                        Name = a.Name,
+                        TotalPassengers = 0,
+                        TotalHandLuggages = a.HandLuggages,
+                        TotalLuggages = a.NoOfLuggages,
+                        TotalPassenger = a.NoOfPassengers,
+                        SortOrder = 0,
+                        ViewFare = (decimal?)null,
+                        AddCalcFare = (decimal?)a.oneWayFare,
+                        ReturnFare = a.oneWayFare * 2,
+                    }).OrderBy(a => a.SortOrder);
+
+                return new JavaScriptSerializer().Serialize(list.ToList());
+            }
+            catch (Exception ex)
+            {
+                objDataContext.Dispose();
+                return "Problem on getting fares " + ex.Message;
+            }
+
+        }
+
+        #region Save booking And Payment Verification
+
+        [WebMethod]
+        public string SaveBookingAndPaymentVerification(int defaultClientId, string pickupDate, string pickupTime, string returnDate, string returnTime, string fromAddress, string toAddress, string customerName, string customerPhoneNo, string customerMobileNo, string customerEmail, string vehicleName, string PaymentType, string specialInstruction, int journeyType, decimal fareRate, decimal returnFareRate, string fromDoorNo, string fromComing, string toDoorNo, string viaAddress, string accountType, int accountId, string fromLocType, string toLocType, string transactionId, string key)
+        {
+            string refId = "";
+            try
+            {
+                 refId = (new DataClassesOnlineVehicleDataContext().sp_ConfirmBookingAndPaymentFromApp
+                   (defaultClientId.ToInt(), fromAddress, toAddress, vehicleName, pickupDate,
+                      pickupTime, returnDate, returnTime, customerName, customerPhoneNo, customerMobileNo,
+                      customerEmail, PaymentType, fareRate, returnFareRate, journeyType, specialInstruction
+                      , fromDoorNo, toDoorNo, fromComing, accountType, accountId.ToInt(), fromLocType, toLocType, viaAddress, transactionId
+                          ).FirstOrDefault().JobId).ToStr();
+                 SendVerificationEmail(defaultClientId, refId.ToStr(), customerName, customerPhoneNo,
+                    customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate, transactionId, key);
+            }
+            catch (Exception ex)
+            {
+                refId = "cannot save your booking : clientid:" + defaultClientId.ToStr() + " " + ex.Message;
+            }
+            return refId;
+        }
+        #endregion
+        #region Account API
+        [WebMethod]
+        public string VerifyAccount(int defaultClientId, string accountNumber, string loginId, string password, string hashKey)
+        {
+
+            string status = "";
+            try
+            {
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                    var obj = objDataContext.AccountUsers.FirstOrDefault(c => c.AccountNumber == accountNumber && c.ClientID == defaultClientId && c.LoginID == loginId && c.Password == password && c.IsActive == true);
+                    if (obj != null)
+                    {
+                        if (obj.UserTypeId.ToLong() == 3)
+                        {
+                            status = "Account," + obj.AccountID;
+                        }
+
+                        else if (obj.UserTypeId.ToLong() == 2)
+                        {
+                            status = "Member," + obj.ID;
+                        }
+                    }
+                    else
+                    {
+                        status = "Invalid Account Details";
+                    }
+
+                    if (string.IsNullOrEmpty(status))
+                    {
+                        status = "Invalid Account Details";
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                status = "Problem on getting status from server :" + ex.Message;
+            }
+            return status;
+        }
+
+        [WebMethod]
+        public string GetRegistrationInfo(int defaultClientId, string key)
+        {
+            string status = "";
+            try
+            {
+
+            }
+            catch (Exception ex)
+            {
+                status = "Problem on getting registration info from server :" + ex.Message;
+            }
+            return status;
+        }
+        #endregion
+        #region verification                
+        [WebMethod]
+        public string VerifyClientAppAccount(string accountCode, string deviceInfo, string deviceId, string hashKey)
+        {
+
+            string status = "";
+            try
+            {
+                if (hashKey.ToStr() != accountCode.ToStr() + deviceInfo.ToStr() + deviceId.ToStr() + "HASH_KEY_SALT_PLACEHOLDER")
+                {
+                    status = "Problem on verifying account code : " + hashKey;
+                }
+                else
+                {
+                    using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                    {
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                status = "Problem on verifying account code :" + ex.Message;
+            }
+            return status;
+        }
+        [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
+        [WebMethod]
+        public string GetAddress(string keyword, string hashKey)
+        {
+            if (hashKey != "HASH_KEY_SALT_PLACEHOLDER")
+            {
+                return "Cannot sync data from server";
+            }
+            string[] addressArray = null;
+            var list = new DataClassesOnlineVehicleDataContext().spGetPostCodeAddressCustApp(keyword);
+            addressArray = list.Select(a => a.Address).ToArray(); 
+            return new JavaScriptSerializer().Serialize(addressArray);
+        }
+
+        [WebMethod]
+        public string GetCompleteStatus(int defaultClientId, string refNo, string hashKey)
+        {
+            string status = "";
+            try
+            {
+                long refId = refNo.ToLong();
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                    var booking = objDataContext.OnlineBookings.FirstOrDefault(c => c.ID == refId);
+                    if (booking != null)
+                    {
+
+                        
+                    }
+                    else
+                    {
+                        status = "No Booking Found";
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                status = "Problem on getting status from server :" + ex.Message;
+            }
+            return status;
+        }
+        [WebMethod]
+        public string CancelBooking(int defaultClientId, string refNo, string hashKey)
+        {
+            string status = "Success";
+            try
+            {
+                long refId = refNo.ToLong();
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                    objDataContext.spUpdateBookingFromApp(defaultClientId, refId, "Cancelled");
+                    
+                 if (BookingCancelEmail(defaultClientId, refId))
+                        { }
+                }
+            }
+            catch (Exception ex)
+            {
+                status = "Problem on cancelling job :" + ex.Message;
+            }
+            return status;
+        }
+        [WebMethod]
+        public string UpdateBookingPayment(int defaultClientId, long refNo, string transId, string amount)
+        {
+            string status = "";
+            try
+            {
+                status = "Success";
+            }
+            catch (Exception ex)
+            {
+                status = "Problem on Updating Payment Details" + defaultClientId.ToStr() + " " + ex.Message;
+            }
+            return status;
+        }
+
+        private bool SendVerificationEmail(int defaultClientId, string refNo, string customerName,
+            string phoneNo, string mobilNo, string PickupPoint, string via, string destination,
+            string pickupDate, string pickupTime,decimal fareRate,string transactionId,string key) 
+        {
+            bool isSent = false;
+            try
+            {
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                    WebSetting Web_Setting = objDataContext.WebSettings.FirstOrDefault(c => c.ClientID == (long)defaultClientId);
+                    //Send Email to client-Start
+                    if (Web_Setting != null && !string.IsNullOrEmpty(Web_Setting.SMTPHost))
+                    {
+                        string emailText = string.Empty;
+                        emailText = "Please see below the booking details:-" + Environment.NewLine + Environment.NewLine;
+                        emailText = emailText + "<b>Booking Reference No. </b>" + refNo + Environment.NewLine;
+                        emailText = emailText + "<b>Passenger Name : </b>" + customerName + Environment.NewLine;
+                        emailText = emailText + "<b>Passenger PhoneNo : </b>" + phoneNo + Environment.NewLine;
+                        emailText = emailText + "<b>Passenger MobileNo : </b>" + mobilNo + Environment.NewLine;
+                        emailText = emailText + "<b>Pick Up Point: </b>" + PickupPoint + Environment.NewLine;
+                        if (!string.IsNullOrEmpty(via))
+                        {
+                           emailText = emailText +"<b>Via : </b>" + via + Environment.NewLine;
+                        }
+                        emailText = emailText + "<b>Drop Off Point: </b>" + destination + Environment.NewLine;
+                        emailText = emailText + "<b>Collection Date & Time: </b>" + pickupDate + " @ " + pickupTime + Environment.NewLine;
+                        emailText = emailText + "<b>Fares: </b>" + fareRate + Environment.NewLine + Environment.NewLine;
+                        if (!string.IsNullOrEmpty(transactionId.ToStr().Trim()))
+                        {
+                            emailText = emailText + "<b>Credit Card Payment Paypal TransactionID : </b>" + transactionId + Environment.NewLine + Environment.NewLine;
+                        }
+                        emailText = emailText + "If you have any queries then please contact us on (" + Web_Setting.PhoneNumber + ")." + Environment.NewLine;
+                        emailText = emailText + "Thank you for booking with " + Web_Setting.AutoGeneratedRef.ToStr();
+
+                        emailText = emailText.Replace("\r\n", "<br/>").Trim();
+                        isSent = SendEmail(Web_Setting.ReceivingEmail.ToStr().Trim(), Web_Setting.SMTPHost, Web_Setting.UserName, Web_Setting.Password, Web_Setting.AutoGeneratedRef.ToStr(), Web_Setting.Port, Web_Setting.EnableSSL, "Mobile Booking Verification Email", emailText);
+                    }
+                    //Send Email to client-End
+                }
+            }
+            catch (Exception )
+            {
+                isSent = false;
+            }
+            return isSent;
+        }
+
+        private bool BookingCancelEmail(int defaultClientId, long bookingId)
+        {
+            bool isSent = false;
+            try
+            {
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                    WebSetting Web_Setting = objDataContext.WebSettings.FirstOrDefault(c => c.ClientID == (long)defaultClientId);
+                    //Send Email to client-Start
+                    if (Web_Setting != null && !string.IsNullOrEmpty(Web_Setting.SMTPHost))
+                    {
+                        OnlineBooking Booking = objDataContext.OnlineBookings.FirstOrDefault(c => c.ID == bookingId);
+                        if (Booking != null)
+                        {
+                            string emailText = string.Empty;
+                            emailText = "<b>Booking Cancelled by Customer</b>" + Environment.NewLine + Environment.NewLine;
+                            emailText = emailText + " booking details:-" + Environment.NewLine + Environment.NewLine;
+                            emailText = emailText + "<b>Booking Reference No. </b>" + bookingId + Environment.NewLine;
+                            emailText = emailText + "<b>Passenger Name : </b>" + Booking.PassangerFirstName.ToStr() + Environment.NewLine;
+                            emailText = emailText + "<b>Passenger PhoneNo : </b>" + Booking.Passengerphone.ToStr() + Environment.NewLine;
+                            emailText = emailText + "<b>Passenger MobileNo : </b>" + Booking.PassengerMobile.ToStr() + Environment.NewLine;
+                            emailText = emailText + "<b>Pick Up Point: </b>" + Booking.From.ToStr() + Environment.NewLine;
+                            emailText = emailText + "<b>Drop Off Point: </b>" + Booking.To.ToStr() + Environment.NewLine;
+                            emailText = emailText + "<b>Collection Date & Time: </b>" + Booking.PickupDate + " @ " + Booking.PickupTime + Environment.NewLine;
+                            emailText = emailText + "<b>Fares: </b>" + Booking.Fares.ToDecimal() + Environment.NewLine + Environment.NewLine;
+                            
+                            emailText = emailText.Replace("\r\n", "<br/>").Trim();
+                            isSent = SendEmail(Web_Setting.ReceivingEmail.ToStr().Trim(), Web_Setting.SMTPHost, Web_Setting.UserName, Web_Setting.Password, Web_Setting.AutoGeneratedRef.ToStr(), Web_Setting.Port, Web_Setting.EnableSSL, "Booking Cancelled by Customer", emailText);
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                isSent = false;
+            }
+            return isSent;
+        }
+
+        private bool SendEmail(string ToAddress, string smtp, string userName, string password, string companyName, int? port, bool? enableSSL, string subject, string strBody)
+        {
+            bool isSent = false;
+            try
+            {
+
+                string[] toAddress = ToAddress.Split(',');
+                var mail = new MailMessage();
+                foreach (string emailAddress in toAddress)
+                {
+                    mail.To.Add(emailAddress);
+                }
+
+                mail.From = new MailAddress(userName, companyName);
+                mail.Subject = subject;
+                mail.Body = strBody;
+                mail.BodyEncoding = System.Text.Encoding.UTF8;
+                mail.IsBodyHtml = true;
+                mail.Priority = MailPriority.High;
+                var smtp1 = new SmtpClient
+                {
+                    Credentials = new NetworkCredential(userName, password),
+                    Port = port.ToInt(),
+                    Host = smtp,
+                    EnableSsl = enableSSL.ToBool()
+                };
+                FieldInfo transport = smtp1.GetType().GetField("transport", BindingFlags.Instance |
+                                BindingFlags.NonPublic);
+                FieldInfo fieldInfo = (transport.GetValue(smtp1)).GetType().GetField("authenticationModules"
+                   , BindingFlags.Instance | BindingFlags.NonPublic);
+                Array oldValue = fieldInfo.GetValue(transport.GetValue(smtp1)) as Array;
+                oldValue.SetValue(oldValue.GetValue(3), 1);
+                smtp1.Send(mail);
+                isSent = true;
+            }
+            catch (Exception)
+            {
+            }
+            return isSent;
+        }
+        #endregion
+        #region Test
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        [WebMethod]
+        public string GetServerDateTime()
+        {
+            return DateTime.Now.ToString();
+        }
+
+
+        [ScriptMethod(ResponseFormat = ResponseFormat.Json)]
+        [WebMethod]
+        public string GetJSONServerDateTime()
+        {
+            return new JavaScriptSerializer().Serialize(DateTime.Now.ToString());
+        }
+
+
+
+        [WebMethod]
+        [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
+        public string GetVehicles(long defaultclientId, string hashKey)
+        {
+            DataClassesOnlineVehicleDataContext objDataContext;
+            List<dynamic> getVehicles;
+
+            var obj = new { defaultclientId = defaultclientId };
+            string json_string = string.Empty;
+            string hashKey_calculated = obj.defaultclientId.ToString() + "HASH_KEY_SALT_PLACEHOLDER";
+            if (hashKey != hashKey_calculated )
+            {
+                return "Cannot sync data from server";
+            }
+            try
+            {
+                
+                objDataContext = new DataClassesOnlineVehicleDataContext();
+                getVehicles = objDataContext.OnlineVehicles.Where(c => c.ClientID == obj.defaultclientId).Select(a => new
+                {
+                    Id = a.ID,
+                    Name = a.Name,
+                    TotalPassengers = a.NoOfPassengers,
+                    TotalHandLuggages = a.HandLuggages,
+                    TotalLuggages = a.NoOfLuggages,
+                    SortOrderNo = a.SortOrder
+                }).ToList<dynamic>();
+                objDataContext.Dispose();
+                //Data from Server-End
+                json_string = new JavaScriptSerializer().Serialize(getVehicles);
+
+            }
+            catch (Exception ex)
+            {
+                json_string = ex.Message;
+            }
+            return json_string;
+        }
+
+        [WebMethod]
+        [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
+        public string GetServerVehicles(long defaultclientId, string hashKey)
+        {
+            DataClassesOnlineVehicleDataContext objDataContext;
+            List<dynamic> getVehicles;
+
+            var obj = new { defaultclientId = defaultclientId };
+            string json_string = string.Empty;
+            try
+            {
+                        //Data from Server-Start
+
+                        objDataContext = new DataClassesOnlineVehicleDataContext();
+                        getVehicles = objDataContext.OnlineVehicles.Where(c => c.ClientID == obj.defaultclientId).Select(a => new
+                        {
+                            Id = a.ID,
+                            Name = a.Name,
+                            TotalPassengers = a.NoOfPassengers,
+                            TotalHandLuggages = a.HandLuggages,
+                            TotalLuggages = a.NoOfLuggages,
+                            SortOrderNo = a.SortOrder
+                        }).ToList<dynamic>();
+                        objDataContext.Dispose();
+                        //Data from Server-End
+                        json_string = new JavaScriptSerializer().Serialize(getVehicles);
+
+            }
+            catch (Exception ex)
+            {
+                json_string = ex.Message;
+            }
+            return json_string;
+        }
+        #endregion
+
+        #region Private Methods
+
+        private decimal GetFareRate(long vehicleId, decimal fares, List<Fare_Percentage> list)
+        {
+            decimal rate = fares;
+            if (list.Count(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null) > 0)
+            {
+                var PercentageRate = list.FirstOrDefault(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null);
+                if (PercentageRate != null)
+                {
+                    if (PercentageRate.IsAmountWise.ToBool())
+                    {
+                        rate = rate - PercentageRate.Amount.ToDecimal();
+                    }
+                    else
+                    {
+                        rate = rate - ((rate * PercentageRate.Percentage.ToInt()) / 100);
+                    }
+                }
+            }
+            return rate;
+        }
+
+        private decimal? AddFareRatePercentageWise(long vehicleId, decimal? fares, List<Fare_Percentage> list)
+        {
+            decimal? rate = fares;
+            if (list.Count(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null) > 0)
+            {
+                var PercentageRate = list.FirstOrDefault(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null);
+                if (PercentageRate != null)
+                {
+                    if (PercentageRate.IsAmountWise.ToBool())
+                    {
+                        rate = rate + PercentageRate.Amount.ToDecimal();
+                    }
+                    else
+                    {
+                        rate = rate + ((rate * PercentageRate.Percentage.ToInt()) / 100);
+                    }
+                }
+            }
+            return rate;
+        }
+        [WebMethod]
+        public string GetStatus(int defaultClientId, string refNo, string hashKey)
+        {
+            var obj = new { defaultClientId = defaultClientId };
+            string status = "";
+            try
+            {
+                var bookingId = refNo.ToLong();
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                    var booking = objDataContext.OnlineBookings.FirstOrDefault(c => c.ID == bookingId);
+                    if (booking != null)
+                    {
+                        if (booking.BookingStatus.ToInt() == (int)Enumerations.BookingStatus.Waiting)
+                        {
+                            status = "Waiting";
+                        }
+                        else if (booking.BookingStatus.ToInt() == (int)Enumerations.BookingStatus.Confirmed)
+                        {
+                            if (booking.DriverStatus.ToStr().Trim() != string.Empty)
+                            {
+                                var client = objDataContext.OnlineClients.FirstOrDefault(c => c.ID == obj.defaultClientId);
+                                if (client != null)
+                                {
+                                    status = status + booking.DriverStatus.ToStr().Trim() + "," + client.ServerIp.ToStr().Trim();
+                                }
+                            }
+                            else
+                            {
+                                status = "Confirmed";
+                            }
+                        }
+                        else if (booking.BookingStatus.ToInt() == (int)Enumerations.BookingStatus.Declined)
+                        {
+                            status = "Declined";
+                        }
+                        else if (booking.BookingStatus.ToInt() == (int)Enumerations.BookingStatus.Paid)
+                        {
+                            status = "Paid";
+                        }
+                        else if (booking.BookingStatus.ToInt() == (int)Enumerations.BookingStatus.Cancelled)
+                        {
+                            status = "Cancelled";
+                        }
+                        
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                status = "Problem on getting status from server :" + ex.Message;
+            }
+            return status;
+        }
+
+        private string GetFullPostCodeMatch(string value)
+        {
+            string pc = "";
+            string pattern = @"^(GIR 0AA)|((([A-PR-UWYZ][0-9][0-9]?)|(([A-PR-UWYZ][A-HK-Y][0-9][0-9]?)|(([A-PR-UWYZ][0-9][A-HJKSTUW])|([A-PR-UWYZ][A-HK-Y][0-9][ABEHMNPRVWXY])))) [0-9][A-BD-HJLNP-UW-Z]{2})$";
+
+            Regex objAlphaPattern = new Regex(pattern);
+            Match mhA = objAlphaPattern.Match(value);
+            if (mhA != null)
+                pc = mhA.Value;
+            if (mhA.Value == "")
+            {
+                pattern = @"[A-Z]{1,2}[0-9R][0-9A-Z]?";
+
+                objAlphaPattern = new Regex(pattern);
+                MatchCollection mh = objAlphaPattern.Matches(value);
+
+
+                foreach (Match mat in mh)
+                {
+                    if (!mat.Value.IsAlpha())
+                        pc = pc + mat.Value.ToString() + " ";
+                }
+            }
+            return pc.Trim();
+        }
+
+        private string GetHalfPostCodeMatch(string value)
+        {
+            string pc = "";
+            string pattern = @"^(GIR 0AA)|((([A-PR-UWYZ][0-9][0-9]?)|(([A-PR-UWYZ][A-HK-Y][0-9][0-9]?)|(([A-PR-UWYZ][0-9][A-HJKSTUW])|([A-PR-UWYZ][A-HK-Y][0-9][ABEHMNPRVWXY])))) [0-9][A-BD-HJLNP-UW-Z]{2})$";
+
+            Regex objAlphaPattern = new Regex(pattern);
+            Match mhA = objAlphaPattern.Match(value);
+            if (mhA != null)
+                pc = mhA.Value;
+            if (mhA.Value == "")
+            {
+                pattern = @"[A-Z]{1,2}[0-9R][0-9A-Z]?";
+
+                objAlphaPattern = new Regex(pattern);
+                MatchCollection mh = objAlphaPattern.Matches(value);
+
+
+                foreach (Match mat in mh)
+                {
+                    if (!mat.Value.IsAlpha())
+                        pc = pc + mat.Value.ToString() + " ";
+                }
+            }
+            if (pc.WordCount() == 2 && pc.Contains(" "))
+                pc = pc.Split(' ')[0];
+            if (!string.IsNullOrEmpty(pc.Trim()))
+            {
+                pc = CheckIfSpecialPostCode(pc.Trim());
+            
+            }
+            return pc.Trim();
+        }
+
+        public decimal CalculateDistance(string origin, string destination)
+        {
+            decimal distance = 0.00M;
+
+            try
+            {
+                origin = GetPostCodeMatch(origin);
+                destination = GetPostCodeMatch(destination);
+
+                origin = origin  + ", UK";
+                destination = destination  + ", UK";
+                string url = "http://maps.googleapis.com/maps/api/directions/xml?origin=" + origin + "&destination=" + destination + "&sensor=false";
+
+                XmlTextReader tr = new XmlTextReader(url);
+                tr.DtdProcessing = DtdProcessing.Prohibit;
+                tr.WhitespaceHandling = WhitespaceHandling.Significant;
+                DataSet ds = new DataSet();
+                ds.ReadXml(tr);
+                DataTable distanceRow = ds.Tables["distance"];
+                if (distanceRow != null)
+                {
+
+                    decimal miles = (distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
+                    decimal meter = distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
+                    decimal rateMile = 0.621M;
+                    decimal rateMeterMile=0.00000062137119M;
+                    distance = (rateMile * miles) + (rateMeterMile * meter);
+                }
+                if (distance > 500)
+                {
+                    distance = (GetDistance.BetweenTwoPostCodes(origin, destination, "GB", GetDistance.Units.Miles)).ToDecimal();
+                }
+            }
+            catch
+            {
+               
+            }
+            return distance;
+        }
+    
+
+        public decimal CalculateDistanceWithRef(string origin, string destination,ref string refUrl)
+        {
+            decimal distance = 0.00M;
+
+            try
+            {
+                origin = GetPostCodeMatch(origin);
+                destination = GetPostCodeMatch(destination);
+
+                origin = origin + ", UK";
+                destination = destination + ", UK";
+                string url = "http://maps.googleapis.com/maps/api/directions/xml?origin=" + origin + "&destination=" + destination + "&sensor=false";
+                refUrl = url;
+
+                XmlTextReader tr = new XmlTextReader(url);
+                tr.DtdProcessing = DtdProcessing.Prohibit;
+                tr.WhitespaceHandling = WhitespaceHandling.Significant;
+                DataSet ds = new DataSet();
+                ds.ReadXml(tr);
+                DataTable distanceRow = ds.Tables["distance"];
+                if (distanceRow != null)
+                {
+
+                    decimal miles = (distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
+                    decimal meter = distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
+                    decimal rateMile = 0.621M;
+                    decimal rateMeterMile = 0.00000062137119M;
+                    distance = (rateMile * miles) + (rateMeterMile * meter);
+                }
+                if (distance > 500)
+                {
+                    distance = (GetDistance.BetweenTwoPostCodes(origin, destination, "GB", GetDistance.Units.Miles)).ToDecimal();
+                }
+            }
+            catch
+            {
+
+            }
+            return distance;
+        }
+
+        private string GetPostCodeMatch(string value)
+        {
+            string pc = "";
+            string pattern = @"^(GIR 0AA)|((([A-PR-UWYZ][0-9][0-9]?)|(([A-PR-UWYZ][A-HK-Y][0-9][0-9]?)|(([A-PR-UWYZ][0-9][A-HJKSTUW])|([A-PR-UWYZ][A-HK-Y][0-9][ABEHMNPRVWXY])))) [0-9][A-BD-HJLNP-UW-Z]{2})$";
+
+            Regex objAlphaPattern = new Regex(pattern);
+            Match mhA = objAlphaPattern.Match(value);
+            if (mhA != null)
+                pc = mhA.Value;
+            if (mhA.Value == "")
+            {
+                pattern = @"[A-Z]{1,2}[0-9R][0-9A-Z]?";
+
+                objAlphaPattern = new Regex(pattern);
+                MatchCollection mh = objAlphaPattern.Matches(value);
+
+
+                foreach (Match mat in mh)
+                {
+                    if (!mat.Value.ToStr().IsAlpha())
+                        pc = pc + mat.Value.ToStr() + " ";
+                }
+            }
+            return pc.Trim();
+        }
+        public static string CheckIfSpecialPostCode(string postcode)
+        { 
+            try{
+                if (((postcode.StartsWith("EC") || postcode.StartsWith("WC") || postcode.StartsWith("SE1") || postcode.StartsWith("SW1")) && postcode.Length == 4)
+                    || ((postcode.StartsWith("W1")) && postcode.Length == 3))
+                {
+                    if (char.IsLetter(postcode[postcode.Length - 1]))
+                    {
+                        postcode = postcode.Remove(postcode.Length - 1);
+                    }
+                    
+                }
+            }
+            catch
+            {
+            }
+
+            return postcode;
+        }
+
+        #endregion
+
+        [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
+        [WebMethod]
+        public string GetInfo(int defaultClientId, string encKey)
+        {
+            var obj = new { defaultClientId = defaultClientId };
+            string value = string.Empty;
+            try
+            {
+                string hashKey = obj.defaultClientId.ToStr() + "HASH_KEY_SALT_PLACEHOLDER";
+                if (encKey != hashKey)
+                {
+                    throw new Exception("Cannot sync data from server");
+                }
+                DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext();
+                var getClient = objDataContext.WebSettings.FirstOrDefault(c => c.ClientID == (long)obj.defaultClientId);
+                if (getClient != null)
+                {
+                    value = getClient.PhoneNumber.ToStr().Trim() + ">>" + getClient.ReceivingEmail.ToStr().Trim() + ">>" + getClient.WebSiteAddress.ToStr().Trim() + ">>http://www.taxibooking.example";
+                }
+
+                return value;
+            }
+            catch (Exception ex)
+            {
+                 value =ex.Message.ToStr();
+            }
+             return value;
+        }
+    }
+}
