@@ -1,0 +1,77 @@
+#!/usr/bin/env bash
+# Builds CustomerService and serves it at http://127.0.0.1:8085/ under fastcgi-mono-server4 behind
+# nginx, with configuration files and run folders of its own under .run/ (nothing is written to /etc).
+#   ./run.sh        start everything and serve until Ctrl-C
+#   ./run.sh test   start everything, run the tests, stop
+# Everything it started is stopped when it exits.
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+RUN=$ROOT/.run
+WEB_PORT=8085
+FCGI_PORT=9085
+PIDS=()
+
+stop() {
+    for pid in "${PIDS[@]}"; do kill "$pid" 2>/dev/null || true; done
+    wait 2>/dev/null || true
+}
+trap stop EXIT
+
+wait_port() {
+    for _ in $(seq 1 120); do
+        (echo > "/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
+        sleep 0.5
+    done
+    echo "nothing answers on port $1" >&2
+    return 1
+}
+
+build() {
+    dotnet build src/CustomerService.csproj -nologo -v q
+}
+
+start_web() {
+    mkdir -p "$RUN/nginx" "$RUN/host"
+    cat > "$RUN/nginx/nginx.conf" <<CONF
+worker_processes 1;
+pid $RUN/nginx/nginx.pid;
+error_log $RUN/nginx/error.log;
+events { }
+http {
+    access_log off;
+    client_body_temp_path $RUN/nginx/body;
+    proxy_temp_path $RUN/nginx/proxy;
+    fastcgi_temp_path $RUN/nginx/fastcgi;
+    uwsgi_temp_path $RUN/nginx/uwsgi;
+    scgi_temp_path $RUN/nginx/scgi;
+    server {
+        listen 127.0.0.1:$WEB_PORT;
+        root $ROOT/src;
+        location / {
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_param PATH_INFO "";
+            fastcgi_pass 127.0.0.1:$FCGI_PORT;
+        }
+    }
+}
+CONF
+    # The host's working folder is .run/host: PostImage leaves file.bmp there.
+    (cd "$RUN/host" && exec fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=false > "$RUN/host/fastcgi.log" 2>&1) &
+    PIDS+=($!)
+    nginx -p "$RUN/nginx" -c "$RUN/nginx/nginx.conf" -g 'daemon off;' &
+    PIDS+=($!)
+    wait_port $FCGI_PORT
+    wait_port $WEB_PORT
+}
+
+build
+start_web
+if [ "${1:-}" = test ]; then
+    export CUSTOMERSERVICE_HOST_DIR="$RUN/host"
+    dotnet test tests/CustomerService.Tests.csproj -nologo
+else
+    echo "CustomerService is at http://127.0.0.1:$WEB_PORT/ (Ctrl-C stops it)"
+    wait
+fi
