@@ -10,6 +10,7 @@ ROOT=$PWD
 RUN=$ROOT/.run
 WEB_PORT=8085
 FCGI_PORT=9085
+DB_PORT=3307
 PIDS=()
 
 stop() {
@@ -29,6 +30,28 @@ wait_port() {
 
 build() {
     dotnet build src/CustomerService.csproj -nologo -v q
+    # The SQL Server stand-in is put beside CustomerService.dll in src/bin/.
+    dotnet build stubs/SqlServerOnMariaDb/SqlServerOnMariaDb.csproj -nologo -v q
+}
+
+# MariaDB on 127.0.0.1:$DB_PORT from a data folder of its own; each start loads the schema and sample rows anew.
+start_db() {
+    local data=$RUN/db/data sock=$RUN/db/mysqld.sock
+    mkdir -p "$RUN/db"
+    if [ ! -d "$data/mysql" ]; then
+        mariadb-install-db --no-defaults --datadir="$data" --user="$(id -un)" --auth-root-authentication-method=socket > "$RUN/db/install.log" 2>&1
+    fi
+    mariadbd --no-defaults --datadir="$data" --socket="$sock" --port=$DB_PORT --bind-address=127.0.0.1 \
+        --user="$(id -un)" --pid-file="$RUN/db/mysqld.pid" --log-error="$RUN/db/error.log" &
+    PIDS+=($!)
+    wait_port $DB_PORT
+    local sql="mariadb --no-defaults --socket=$sock -uroot"
+    for db in OnlineTaxiQuickBooking OnlineVehicle; do
+        $sql -e "DROP DATABASE IF EXISTS $db; CREATE DATABASE $db;
+            CREATE USER IF NOT EXISTS 'customerservice'@'127.0.0.1' IDENTIFIED BY 'customerservice';
+            GRANT ALL ON $db.* TO 'customerservice'@'127.0.0.1';"
+        cat db/common.sql db/common-sample.sql "db/$db.sql" "db/$db-sample.sql" | $sql "$db"
+    done
 }
 
 start_web() {
@@ -67,6 +90,7 @@ CONF
 }
 
 build
+start_db
 start_web
 if [ "${1:-}" = test ]; then
     export CUSTOMERSERVICE_HOST_DIR="$RUN/host"
