@@ -361,7 +361,14 @@ namespace CustomerService
             string status = "";
             try
             {
-
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                    var client = objDataContext.OnlineClients.FirstOrDefault(c => c.ID == defaultClientId);
+                    if (client != null)
+                    {
+                        status = client.ServerIp.ToStr().Trim();
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -386,6 +393,11 @@ namespace CustomerService
                 {
                     using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
                     {
+                        var verification = objDataContext.stp_VerifyClientAppAccount(deviceInfo, accountCode, deviceId, null);
+                        if (verification != null)
+                        {
+                            status = verification.FirstOrDefault().VerifyingColumn.ToStr();
+                        }
                     }
                 }
             }
@@ -421,8 +433,8 @@ namespace CustomerService
                     var booking = objDataContext.OnlineBookings.FirstOrDefault(c => c.ID == refId);
                     if (booking != null)
                     {
-
-                        
+                        string serverIp = objDataContext.OnlineClients.FirstOrDefault(c => c.ID == defaultClientId).DefaultIfEmpty().ServerIp.ToStr().Trim();
+                        status = ((Enumerations.BookingStatus)booking.BookingStatus.ToInt()).ToString() + "," + serverIp + "," + booking.Fares + "," + booking.UpdateMessage.ToStr().Trim();
                     }
                     else
                     {
@@ -463,6 +475,7 @@ namespace CustomerService
             string status = "";
             try
             {
+                new DataClassesOnlineVehicleDataContext().spBookingPaymentFromApp(refNo, defaultClientId, transId, amount.ToDecimal());
                 status = "Success";
             }
             catch (Exception ex)
