@@ -11,6 +11,7 @@ RUN=$ROOT/.run
 WEB_PORT=8085
 FCGI_PORT=9085
 DB_PORT=3307
+MAPS_PORT=8086
 PIDS=()
 
 stop() {
@@ -54,6 +55,13 @@ start_db() {
     done
 }
 
+# The maps stand-in, which Web.config names as the HTTP proxy.
+start_maps() {
+    python3 stubs/maps/maps_standin.py $MAPS_PORT &
+    PIDS+=($!)
+    wait_port $MAPS_PORT
+}
+
 start_web() {
     mkdir -p "$RUN/nginx" "$RUN/host"
     cat > "$RUN/nginx/nginx.conf" <<CONF
@@ -91,6 +99,7 @@ CONF
 
 build
 start_db
+start_maps
 start_web
 if [ "${1:-}" = test ]; then
     export CUSTOMERSERVICE_HOST_DIR="$RUN/host"

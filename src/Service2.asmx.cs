@@ -887,7 +887,7 @@ namespace CustomerService
                     decimal miles = (distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
                     decimal meter = distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
                     decimal rateMile = 0.621M;
-                    decimal rateMeterMile=0.00000062137119M;
+                    decimal rateMeterMile=0.00062137119M;
                     distance = (rateMile * miles) + (rateMeterMile * meter);
                 }
                 if (distance > 500)
@@ -929,7 +929,7 @@ namespace CustomerService
                     decimal miles = (distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
                     decimal meter = distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
                     decimal rateMile = 0.621M;
-                    decimal rateMeterMile = 0.00000062137119M;
+                    decimal rateMeterMile = 0.00062137119M;
                     distance = (rateMile * miles) + (rateMeterMile * meter);
                 }
                 if (distance > 500)
