@@ -12,6 +12,7 @@ WEB_PORT=8085
 FCGI_PORT=9085
 DB_PORT=3307
 MAPS_PORT=8086
+SMTP_PORT=2525
 PIDS=()
 
 stop() {
@@ -62,6 +63,14 @@ start_maps() {
     wait_port $MAPS_PORT
 }
 
+# The SMTP sink that the sample e-mail settings point at: each message lands in .run/mail/.
+start_smtp() {
+    mkdir -p "$RUN/mail/cur" "$RUN/mail/new" "$RUN/mail/tmp"
+    /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$SMTP_PORT -c aiosmtpd.handlers.Mailbox "$RUN/mail" &
+    PIDS+=($!)
+    wait_port $SMTP_PORT
+}
+
 start_web() {
     mkdir -p "$RUN/nginx" "$RUN/host"
     cat > "$RUN/nginx/nginx.conf" <<CONF
@@ -100,9 +109,10 @@ CONF
 build
 start_db
 start_maps
+start_smtp
 start_web
 if [ "${1:-}" = test ]; then
-    export CUSTOMERSERVICE_HOST_DIR="$RUN/host"
+    export CUSTOMERSERVICE_HOST_DIR="$RUN/host" CUSTOMERSERVICE_MAILDIR="$RUN/mail"
     dotnet test tests/CustomerService.Tests.csproj -nologo
 else
     echo "CustomerService is at http://127.0.0.1:$WEB_PORT/ (Ctrl-C stops it)"

@@ -1377,9 +1377,12 @@ namespace CustomerService
                 emailClient.Host = smtp;
                 emailClient.EnableSsl = enableSSL.ToBool();
                 FieldInfo fBox = emailClient.GetType().GetField("transport", BindingFlags.Instance | BindingFlags.NonPublic);
-                FieldInfo field = fBox.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
-                Array array = field.GetValue(fBox.GetValue(emailClient)) as Array;
-                array.SetValue(array.GetValue(3), 1);
+                if (fBox != null)
+                {
+                    FieldInfo field = fBox.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Array array = field.GetValue(fBox.GetValue(emailClient)) as Array;
+                    array.SetValue(array.GetValue(3), 1);
+                }
                 emailClient.Send(message);
                 bol = true;
             }
@@ -1413,9 +1416,12 @@ namespace CustomerService
                 emailClient.Host = smtp;
                 emailClient.EnableSsl = enableSSL.ToBool();
                 FieldInfo fBox = emailClient.GetType().GetField("transport", BindingFlags.Instance | BindingFlags.NonPublic);
-                FieldInfo field = fBox.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
-                Array array = field.GetValue(fBox.GetValue(emailClient)) as Array;
-                array.SetValue(array.GetValue(3), 1);
+                if (fBox != null)
+                {
+                    FieldInfo field = fBox.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Array array = field.GetValue(fBox.GetValue(emailClient)) as Array;
+                    array.SetValue(array.GetValue(3), 1);
+                }
                 emailClient.Send(message);
                 result = "true";
             }

@@ -599,10 +599,13 @@ namespace CustomerService
                 };
                 FieldInfo transport = smtp1.GetType().GetField("transport", BindingFlags.Instance |
                                 BindingFlags.NonPublic);
-                FieldInfo fieldInfo = (transport.GetValue(smtp1)).GetType().GetField("authenticationModules"
-                   , BindingFlags.Instance | BindingFlags.NonPublic);
-                Array oldValue = fieldInfo.GetValue(transport.GetValue(smtp1)) as Array;
-                oldValue.SetValue(oldValue.GetValue(3), 1);
+                if (transport != null)
+                {
+                    FieldInfo fieldInfo = (transport.GetValue(smtp1)).GetType().GetField("authenticationModules"
+                       , BindingFlags.Instance | BindingFlags.NonPublic);
+                    Array oldValue = fieldInfo.GetValue(transport.GetValue(smtp1)) as Array;
+                    oldValue.SetValue(oldValue.GetValue(3), 1);
+                }
                 smtp1.Send(mail);
                 isSent = true;
             }
