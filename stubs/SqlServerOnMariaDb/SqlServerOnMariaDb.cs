@@ -49,6 +49,7 @@ namespace SqlServerOnMariaDb
         public override void ChangeDatabase(string databaseName) { inner.ChangeDatabase(databaseName); }
         public override void Open() { inner.Open(); }
         public override void Close() { inner.Close(); }
+        public override void EnlistTransaction(System.Transactions.Transaction transaction) { inner.EnlistTransaction(transaction); }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
