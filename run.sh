@@ -30,10 +30,10 @@ wait_port() {
     return 1
 }
 
+# Builds the web application, the stand-ins (the SQL Server one lands beside CustomerService.dll in
+# src/bin/), the workflow-path mapper with its example, and the tests.
 build() {
-    dotnet build src/CustomerService.csproj -nologo -v q
-    # The SQL Server stand-in is put beside CustomerService.dll in src/bin/.
-    dotnet build stubs/SqlServerOnMariaDb/SqlServerOnMariaDb.csproj -nologo -v q
+    dotnet build CustomerService.slnx -nologo -v q
 }
 
 # MariaDB on 127.0.0.1:$DB_PORT from a data folder of its own; each start loads the schema and sample rows anew.
@@ -113,7 +113,7 @@ start_smtp
 start_web
 if [ "${1:-}" = test ]; then
     export CUSTOMERSERVICE_HOST_DIR="$RUN/host" CUSTOMERSERVICE_MAILDIR="$RUN/mail"
-    dotnet test tests/CustomerService.Tests.csproj -nologo
+    dotnet test tests/CustomerService.Tests.csproj -nologo --no-build
 else
     echo "CustomerService is at http://127.0.0.1:$WEB_PORT/ (Ctrl-C stops it)"
     wait
