@@ -15,7 +15,7 @@ namespace CustomerService.Tests
         [InlineData("Service2")]
         public void ServerTimeIsAnsweredPlainAndAsJson(string service)
         {
-            var plain = Host.Call(service, "GetServerDateTime");
+            var plain = Host.CallPlain(service, "GetServerDateTime");
             Assert.True(DateTime.Parse(plain) > DateTime.Now.AddMinutes(-5));
 
             var request = new HttpRequestMessage(HttpMethod.Get, Host.Url + service + ".asmx/GetServerDateTime");
@@ -23,7 +23,7 @@ namespace CustomerService.Tests
             var json = Host.Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
             Assert.StartsWith("{\"d\":\"", json);
 
-            Assert.Contains("\"", Host.Call(service, "GetJSONServerDateTime"));
+            Assert.Matches("^\"[^\"]+\"$", Host.CallPlain(service, "GetJSONServerDateTime"));
         }
 
         [Fact]
