@@ -6,6 +6,9 @@
 //   EXEC @RETURN_VALUE = [dbo].[proc] @A = @p0  -> CALL proc(@p0); @RETURN_VALUE stays in the command's
 //                                                  parameters with 0, what a SQL Server procedure returns
 // It reports a SQL Server 2008 version, so LINQ to SQL speaks its Sql2008 dialect.
+// It joins no System.Transactions transaction: under Mono the web host leaves a TransactionScope that never
+// completes on one of its threads at start-up, and the writes of every request served on that thread would
+// stay uncommitted in it. The application itself opens none.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -38,7 +41,7 @@ namespace SqlServerOnMariaDb
         public override string ConnectionString
         {
             get { return inner.ConnectionString; }
-            set { inner.ConnectionString = value; }
+            set { inner.ConnectionString = new MySqlConnectionStringBuilder(value) { AutoEnlist = false }.ConnectionString; }
         }
 
         public override string Database { get { return inner.Database; } }
@@ -49,7 +52,7 @@ namespace SqlServerOnMariaDb
         public override void ChangeDatabase(string databaseName) { inner.ChangeDatabase(databaseName); }
         public override void Open() { inner.Open(); }
         public override void Close() { inner.Close(); }
-        public override void EnlistTransaction(System.Transactions.Transaction transaction) { inner.EnlistTransaction(transaction); }
+        public override void EnlistTransaction(System.Transactions.Transaction transaction) { }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
