@@ -948,6 +948,7 @@ namespace CustomerService
                 reader.WhitespaceHandling = WhitespaceHandling.Significant;
                 DataSet ds = new DataSet();
                 ds.ReadXml(reader);
+                reader.Close();
                 DataTable dt = ds.Tables["distance"];
 
                 if (dt != null)

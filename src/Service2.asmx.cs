@@ -883,6 +883,7 @@ namespace CustomerService
                 tr.WhitespaceHandling = WhitespaceHandling.Significant;
                 DataSet ds = new DataSet();
                 ds.ReadXml(tr);
+                tr.Close();
                 DataTable distanceRow = ds.Tables["distance"];
                 if (distanceRow != null)
                 {
