@@ -63,8 +63,10 @@ start_maps() {
     wait_port $MAPS_PORT
 }
 
-# The SMTP sink that the sample e-mail settings point at: each message lands in .run/mail/.
+# The SMTP sink that the sample e-mail settings point at: each message lands in .run/mail/new/, emptied
+# at each start.
 start_smtp() {
+    rm -rf "$RUN/mail"
     mkdir -p "$RUN/mail/cur" "$RUN/mail/new" "$RUN/mail/tmp"
     /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$SMTP_PORT -c aiosmtpd.handlers.Mailbox "$RUN/mail" &
     PIDS+=($!)
