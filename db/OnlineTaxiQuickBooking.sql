@@ -69,7 +69,7 @@ DELIMITER //
 
 CREATE PROCEDURE spGetPostCodeAddress(IN p_Prefix VARCHAR(50))
 BEGIN
-    SELECT ID, Address FROM PostCodeAddresses WHERE Address LIKE CONCAT(p_Prefix, '%') ORDER BY Address;
+    CALL spGetPostCodeAddressCustApp(p_Prefix);
 END //
 
 -- A full postcode ("TW6 2GA") matches the fare of its district ("TW6").
@@ -137,11 +137,6 @@ END //
 CREATE PROCEDURE spUpdateBookingFromApp(IN p_DefaultClientId INT, IN p_BookingNo BIGINT, IN p_Status VARCHAR(50))
 BEGIN
     UPDATE Booking SET Status = p_Status WHERE ID = p_BookingNo AND ClientID = p_DefaultClientId;
-END //
-
-CREATE PROCEDURE spBookingPaymentFromApp(IN p_BookingId BIGINT, IN p_ClientId INT, IN p_Transactionid TEXT, IN p_Amount DECIMAL(18,2))
-BEGIN
-    UPDATE Booking SET TransactionId = p_Transactionid, PaidAmount = p_Amount WHERE ID = p_BookingId AND ClientID = p_ClientId;
 END //
 
 DELIMITER ;

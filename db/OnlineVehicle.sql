@@ -73,9 +73,4 @@ BEGIN
     WHERE ID = p_BookingNo AND ClientID = p_DefaultClientId AND FIELD(p_Status, 'Waiting', 'Confirmed', 'Declined', 'Paid', 'Cancelled') > 0;
 END //
 
-CREATE PROCEDURE spBookingPaymentFromApp(IN p_BookingId BIGINT, IN p_ClientId INT, IN p_Transactionid TEXT, IN p_Amount DECIMAL(18,2))
-BEGIN
-    UPDATE Booking SET TransactionId = p_Transactionid, PaidAmount = p_Amount WHERE ID = p_BookingId AND ClientID = p_ClientId;
-END //
-
 DELIMITER ;

@@ -123,4 +123,10 @@ BEGIN
     END IF;
 END //
 
+-- Records the payment on the booking (each database's Booking has TransactionId and PaidAmount).
+CREATE PROCEDURE spBookingPaymentFromApp(IN p_BookingId BIGINT, IN p_ClientId INT, IN p_Transactionid TEXT, IN p_Amount DECIMAL(18,2))
+BEGIN
+    UPDATE Booking SET TransactionId = p_Transactionid, PaidAmount = p_Amount WHERE ID = p_BookingId AND ClientID = p_ClientId;
+END //
+
 DELIMITER ;
