@@ -11,12 +11,7 @@ namespace CustomerService.Tests
     {
         private static Dictionary<string, object> Arguments(long clientId, string from, string fromType, string to, string toType, string viaPoints = "", params string[] via)
         {
-            return new Dictionary<string, object>
-            {
-                { "defaultclientId", clientId }, { "vehicleName", "Saloon" }, { "fromAddresss", from }, { "toAddress", to }, { "toAddresss", to },
-                { "fromType", fromType }, { "toType", toType }, { "via", via }, { "viaPoints", viaPoints },
-                { "hashKey", clientId + "Saloon" + from + to + fromType + toType + "YOUR_HASH_SALT" }
-            };
+            return Host.FareArguments("Saloon", clientId, from, fromType, to, toType, viaPoints, via);
         }
 
         [Theory]

@@ -64,6 +64,18 @@ namespace CustomerService.Tests
             return Convert.ToDecimal(Rows(json).Single(r => (string)r["Name"] == vehicle)[field]);
         }
 
+        /// <summary>The arguments of the fare web methods, for the named vehicle ("" for the methods of all
+        /// vehicles), with Service1's hashKey over them.</summary>
+        public static Dictionary<string, object> FareArguments(string vehicle, long clientId, string from, string fromType, string to, string toType, string viaPoints = "", params string[] via)
+        {
+            return new Dictionary<string, object>
+            {
+                { "defaultclientId", clientId }, { "vehicleName", vehicle }, { "fromAddresss", from }, { "toAddress", to }, { "toAddresss", to },
+                { "fromType", fromType }, { "toType", toType }, { "via", via }, { "viaPoints", viaPoints },
+                { "hashKey", clientId + vehicle + from + to + fromType + toType + "YOUR_HASH_SALT" }
+            };
+        }
+
         /// <summary>The arguments of the booking web methods, with the given ones replaced or added.</summary>
         public static Dictionary<string, object> Booking(int clientId, string customerName, params object[] nameValues)
         {

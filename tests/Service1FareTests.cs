@@ -7,17 +7,9 @@ namespace CustomerService.Tests
     /// by Saloon, SW1 to TW6 40, TW6 to W1 45).</summary>
     public class Service1FareTests
     {
-        private const string Salt = "YOUR_HASH_SALT";
-
         private static Dictionary<string, object> Arguments(string method, long clientId, string from, string fromType, string to, string toType, string viaPoints = "")
         {
-            var vehicle = method.Contains("All") ? "" : "Saloon";
-            return new Dictionary<string, object>
-            {
-                { "defaultclientId", clientId }, { "vehicleName", "Saloon" }, { "fromAddresss", from }, { "toAddress", to }, { "toAddresss", to },
-                { "fromType", fromType }, { "toType", toType }, { "via", new string[0] }, { "viaPoints", viaPoints },
-                { "hashKey", clientId + vehicle + from + to + fromType + toType + Salt }
-            };
+            return Host.FareArguments(method.Contains("All") ? "" : "Saloon", clientId, from, fromType, to, toType, viaPoints);
         }
 
         [Theory]

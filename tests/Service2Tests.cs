@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Xunit;
 
 namespace CustomerService.Tests
@@ -119,26 +118,17 @@ namespace CustomerService.Tests
             Assert.Equal(45.5m, row["PaidAmount"]);
         }
 
-        private static Dictionary<string, object> Fares(string from, string fromType, string to, string toType, string viaPoints)
-        {
-            return new Dictionary<string, object>
-            {
-                { "defaultclientId", 1 }, { "vehicleName", "estate" }, { "fromAddresss", from }, { "toAddresss", to },
-                { "fromType", fromType }, { "toType", toType }, { "viaPoints", viaPoints }, { "hashKey", "" }
-            };
-        }
-
         [Theory]
         [InlineData("GetVehicleFaresApp")]
         [InlineData("GetAllVehicleFaresApp")]
         public void FixedFareBetweenTwoPostcodes(string method)
         {
-            var fares = Call(method, Fares("W1", "Address", "TW6", "Airport", ""));
+            var fares = Call(method, Host.FareArguments("estate", 1, "W1", "Address", "TW6", "Airport"));
             Assert.Equal(52m, Host.Fare(fares, "Estate", "AddCalcFare"));
             Assert.Equal(104m, Host.Fare(fares, "Estate", "ReturnFare"));
 
             // With a via point the fixed fare of the last leg, TW6 to W1, is taken.
-            fares = Call(method, Fares("SW1A 2AA", "Address", "W1A 1AA", "Address", "TW6 1QG<<<Airport>>>"));
+            fares = Call(method, Host.FareArguments("estate", 1, "SW1A 2AA", "Address", "W1A 1AA", "Address", "TW6 1QG<<<Airport>>>"));
             Assert.Equal(52m, Host.Fare(fares, "Estate", "AddCalcFare"));
         }
     }
