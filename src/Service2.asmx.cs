@@ -118,6 +118,8 @@ namespace CustomerService
                 else
                 {
                     distance = CalculateDistance(fromAddresss2, toAddresss2);
+                    fromAddresss2 = fromAddresss;
+                    toAddresss2 = toAddresss;
                 }
 
 
@@ -250,6 +252,8 @@ namespace CustomerService
                 else
                 {
                     distance += CalculateDistance(fromAddresss2, toAddresss2);
+                    fromAddresss2 = fromAddresss;
+                    toAddresss2 = toAddresss;
                 }
 
 

@@ -123,7 +123,7 @@ namespace CustomerService.Tests
         [InlineData("GetAllVehicleFaresApp")]
         public void FixedFareBetweenTwoPostcodes(string method)
         {
-            var fares = Call(method, Host.FareArguments("estate", 1, "W1", "Address", "TW6", "Airport"));
+            var fares = Call(method, Host.FareArguments("estate", 1, "W1A 1AA, Broadcasting House, London", "Address", "TW6 1QG, Heathrow Airport Terminal 5, Hounslow", "Airport"));
             Assert.Equal(52m, Host.Fare(fares, "Estate", "AddCalcFare"));
             Assert.Equal(104m, Host.Fare(fares, "Estate", "ReturnFare"));
 
