@@ -71,8 +71,7 @@ namespace Utils
     {
         public enum Units
         {
-            Miles,
-            Kilometers
+            Miles
         }
 
         public static double BetweenTwoPostCodes(string origin, string destination, string country, Units units)
@@ -82,7 +81,7 @@ namespace Utils
             double lat1 = from[0] * Math.PI / 180, lat2 = to[0] * Math.PI / 180;
             double dLat = lat2 - lat1, dLng = (to[1] - from[1]) * Math.PI / 180;
             double a = Math.Pow(Math.Sin(dLat / 2), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(dLng / 2), 2);
-            double radius = units == Units.Miles ? 3958.8 : 6371.0;
+            double radius = 3958.8;
             return radius * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
         }
 

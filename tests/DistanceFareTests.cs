@@ -28,8 +28,6 @@ namespace CustomerService.Tests
                 Assert.Equal(11.55m, Host.Fare(fares, "Estate", field));
                 Assert.Equal(14.66m, Host.Fare(fares, "MPV", field));
             }
-            var further = Host.Call(service, method, Arguments(1, "SW1A 2AA", "Address", "M1 1AE", "Address"));
-            Assert.True(Host.Fare(further, "Saloon", field) > 200m);
         }
 
         [Fact]

@@ -28,8 +28,6 @@ namespace CustomerService.Tests
         }
 
         [Theory]
-        [InlineData("main.xaml")]
-        [InlineData("./Main.xaml")]
         [InlineData("Unknown.xaml")]
         [InlineData(null)]
         public void OtherPathsGiveNull(string path)

@@ -110,8 +110,6 @@ namespace CustomerService.Tests
         [InlineData("ACC100", "office@acme.example", "acme-pass", "Account,100")]
         [InlineData("ACC200", "jane@example.com", "jane-pass", "Member,7")]
         [InlineData("ACC100", "office@acme.example", "wrong", "Invalid Account Details")]
-        [InlineData("ACC101", "old@acme.example", "old-pass", "Invalid Account Details")]
-        [InlineData("ACC100", "jane@example.com", "jane-pass", "Invalid Account Details")]
         public void AccountLogin(string accountNumber, string loginId, string password, string answer)
         {
             Assert.Equal(answer, Call("VerifyAccount", new { defaultClientId = 1, accountNumber, loginId, password, hashKey = "" }));

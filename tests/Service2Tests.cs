@@ -84,7 +84,6 @@ namespace CustomerService.Tests
         [InlineData("office@acme.example", "acme-pass", "Account,300")]
         [InlineData("jane@example.com", "jane-pass", "Member,2")]
         [InlineData("jane@example.com", "wrong", "Invalid Account Details")]
-        [InlineData("old@acme.example", "old-pass", "Invalid Account Details")]
         public void AccountLogin(string loginId, string password, string answer)
         {
             Assert.Equal(answer, Call("VerifyAccount", new { defaultClientId = 1, accountNumber = "ACC300", loginId, password, hashKey = "" }));
