@@ -99,8 +99,10 @@ http {
     }
 }
 CONF
-    # The host's working folder is .run/host: PostImage leaves file.bmp there.
-    (cd "$RUN/host" && exec fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=false > "$RUN/host/fastcgi.log" 2>&1) &
+    # The host's working folder is .run/host: PostImage leaves file.bmp there. A REST call that Mono's WCF
+    # cannot answer ends the host, so it is started again whenever it exits, as IIS does with its worker.
+    (cd "$RUN/host"; trap 'kill $host 2>/dev/null; wait; exit' TERM
+     while :; do fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=false & host=$!; wait $host || sleep 1; done) > "$RUN/host/fastcgi.log" 2>&1 &
     PIDS+=($!)
     nginx -p "$RUN/nginx" -c "$RUN/nginx/nginx.conf" -g 'daemon off;' &
     PIDS+=($!)

@@ -4,7 +4,11 @@ using System.IO;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
+using System.Threading;
 using Xunit;
+
+// The host restart test takes the host down for a moment: no other test may run beside it.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CustomerService.Tests
 {
@@ -31,6 +35,26 @@ namespace CustomerService.Tests
         {
             Assert.Equal("[{\"Address\":\"Tehran\",\"CustomerID\":1,\"FirstName\":\"Reza\",\"LastName\":\"Veldelia\"}]", Host.Get("CustomerService.svc/GetCustomerList?id=1"));
             Assert.Equal("[]", Host.Get("CustomerService.svc/GetCustomerList?id=3"));
+        }
+
+        [Fact]
+        public void HostIsStartedAgainAfterACallThatEndsIt()
+        {
+            Host.Client.GetAsync(Host.Url + "CustomerService.svc/GetCustomerList?id=abc").Wait();
+            var deadline = DateTime.Now.AddSeconds(30);
+            string answer = null;
+            while (answer == null && DateTime.Now < deadline)
+            {
+                try
+                {
+                    answer = Host.Get("CustomerService.svc/GetCustomerList?id=1");
+                }
+                catch (AggregateException)
+                {
+                    Thread.Sleep(500);
+                }
+            }
+            Assert.Equal("[{\"Address\":\"Tehran\",\"CustomerID\":1,\"FirstName\":\"Reza\",\"LastName\":\"Veldelia\"}]", answer);
         }
 
         [Fact]
