@@ -169,6 +169,12 @@ namespace CustomerService
             string result = "";
             try
             {
+                if (hashKey != (defaultClientId + pickupDate + pickupTime + fromAddress + toAddress + customerName + customerPhoneNo + customerMobileNo + customerEmail
+                    + vehicleName + PaymentType + specialInstruction + "YOUR_HASH_SALT"))
+                {
+                    result = "cannot save your booking";
+                    return result;
+                }
                 var db = new OnlineDataClasses2DataContext();
 
                 var id = db.sp_ConfirmBookingFromApp(defaultClientId.ToInt(), fromAddress, toAddress, vehicleName, pickupDate, pickupTime, returnDate, returnTime, customerName, customerPhoneNo, customerMobileNo,
@@ -194,6 +200,12 @@ namespace CustomerService
             string result = "";
             try
             {
+                if (hashKey != (defaultClientId + pickupDate + pickupTime + fromAddress + toAddress + customerName + customerPhoneNo + customerMobileNo + customerEmail
+                    + vehicleName + PaymentType + specialInstruction + "YOUR_HASH_SALT"))
+                {
+                    result = "cannot save your booking";
+                    return result;
+                }
                 var db = new OnlineDataClasses2DataContext();
                 var id = db.sp_ConfirmBookingFromApp(defaultClientId, fromAddress, toAddress, vehicleName, pickupDate, pickupTime, returnDate, returnTime, customerName, customerPhoneNo, customerMobileNo,
                     customerEmail, PaymentType, fareRate.ToDecimal(), returnFareRate.ToDecimal(), journeyType, specialInstruction, fromDoorNo, toDoorNo, fromComing, accountType, accountId.ToInt(), fromLocType, toLocType, viaAddress)
@@ -862,6 +874,10 @@ namespace CustomerService
             string strresult = "Success";
             try
             {
+                if (hashKey.ToStr() != (defaultClientId + refNo + "YOUR_HASH_SALT"))
+                {
+                    return "Problem on cancelling job";
+                }
                 long refId = refNo.ToLong();
                 using (var db = new OnlineDataClasses2DataContext())
                 {

@@ -458,6 +458,10 @@ namespace CustomerService
             string status = "Success";
             try
             {
+                if (hashKey.ToStr() != defaultClientId + refNo.ToStr() + "HASH_KEY_SALT_PLACEHOLDER")
+                {
+                    return "Problem on cancelling job";
+                }
                 long refId = refNo.ToLong();
                 using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
                 {

@@ -41,7 +41,8 @@ namespace CustomerService.Tests
         {
             var passenger = "Cara " + service;
             var id = Host.Call(service, saveMethod, Host.Booking(1, passenger));
-            Assert.Equal("Success", Host.Call(service, "CancelBooking", new { defaultClientId = 1, refNo = id, hashKey = "" }));
+            var salt = service == "Service1" ? "YOUR_HASH_SALT" : "HASH_KEY_SALT_PLACEHOLDER";
+            Assert.Equal("Success", Host.Call(service, "CancelBooking", new { defaultClientId = 1, refNo = id, hashKey = "1" + id + salt }));
 
             var mail = Mailbox.For(passenger).Single(m => m.Subject == "Booking Cancelled by Customer");
             Assert.Equal("bookings@citycars.example", mail.To);

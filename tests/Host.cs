@@ -76,7 +76,8 @@ namespace CustomerService.Tests
             };
         }
 
-        /// <summary>The arguments of the booking web methods, with the given ones replaced or added.</summary>
+        /// <summary>The arguments of the booking web methods, with the given ones replaced or added, and Service1's
+        /// hashKey over them unless one is given.</summary>
         public static Dictionary<string, object> Booking(int clientId, string customerName, params object[] nameValues)
         {
             var arguments = new Dictionary<string, object>
@@ -93,6 +94,11 @@ namespace CustomerService.Tests
             for (int i = 0; i < nameValues.Length; i += 2)
             {
                 arguments[(string)nameValues[i]] = nameValues[i + 1];
+            }
+            if (!arguments.ContainsKey("hashKey"))
+            {
+                arguments["hashKey"] = string.Concat(new[] { "defaultClientId", "pickupDate", "pickupTime", "fromAddress", "toAddress", "customerName", "customerPhoneNo",
+                    "customerMobileNo", "customerEmail", "vehicleName", "PaymentType", "specialInstruction" }.Select(name => arguments[name])) + "YOUR_HASH_SALT";
             }
             return arguments;
         }

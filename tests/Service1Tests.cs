@@ -45,6 +45,7 @@ namespace CustomerService.Tests
         [InlineData("GetAddress", "Cannot sync data from server")]
         [InlineData("GetInfo", "Cannot sync data from server")]
         [InlineData("SaveBookingInfo", "cannot save your booking")]
+        [InlineData("SaveBookingInformation", "cannot save your booking")]
         [InlineData("GetFares", "Problem on getting fares")]
         [InlineData("GetAllFares", "Problem on getting fares")]
         [InlineData("GetAllSystemFares", "wrong")]
@@ -102,7 +103,9 @@ namespace CustomerService.Tests
         public void CancelBookingLeavesTheBookingCancelled()
         {
             var id = Call("SaveBookingInformation", Host.Booking(2, "Cy Cancel", "defaultClientId", 2));
-            Assert.Equal("Success", Call("CancelBooking", new { defaultClientId = 2, refNo = id, hashKey = "" }));
+            Assert.Equal("Problem on cancelling job", Call("CancelBooking", new { defaultClientId = 2, refNo = id, hashKey = "" }));
+            Assert.Equal("Waiting", Call("GetStatus", new { defaultClientId = 2, refNo = id, hashKey = "" }));
+            Assert.Equal("Success", Call("CancelBooking", new { defaultClientId = 2, refNo = id, hashKey = "2" + id + Salt }));
             Assert.Equal("Cancelled", Call("GetStatus", new { defaultClientId = 2, refNo = id, hashKey = "" }));
         }
 

@@ -76,7 +76,9 @@ namespace CustomerService.Tests
         public void CancelBookingLeavesTheBookingCancelled()
         {
             var id = Call("SaveBookingAndPaymentVerification", Host.Booking(2, "Cy Cancel"));
-            Assert.Equal("Success", Call("CancelBooking", new { defaultClientId = 2, refNo = id, hashKey = "" }));
+            Assert.Equal("Problem on cancelling job", Call("CancelBooking", new { defaultClientId = 2, refNo = id, hashKey = "" }));
+            Assert.Equal("Waiting", Call("GetStatus", new { defaultClientId = 2, refNo = id, hashKey = "" }));
+            Assert.Equal("Success", Call("CancelBooking", new { defaultClientId = 2, refNo = id, hashKey = "2" + id + Salt }));
             Assert.Equal("Cancelled", Call("GetStatus", new { defaultClientId = 2, refNo = id, hashKey = "" }));
         }
 
