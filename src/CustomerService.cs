@@ -57,17 +57,15 @@ namespace CustomerService
         public string PostImage(System.IO.Stream sm)
         {
             // Throws if the stream is not a decodable image format.
-            System.Drawing.Bitmap image = new System.Drawing.Bitmap(sm);
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(sm))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+            {
+                g.Flush();
 
-            System.Drawing.Graphics g;
-            g = System.Drawing.Graphics.FromImage(image);
-            g.Flush();
-
-            // Relative path, so the file lands in the process's current directory and each upload
-            // overwrites the previous one.
-            image.Save("file.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
-
-            g.Dispose();
+                // Relative path, so the file lands in the process's current directory and each upload
+                // overwrites the previous one.
+                image.Save("file.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+            }
             return "success";
         }
 
