@@ -559,7 +559,7 @@ namespace CustomerService
                 if (!string.IsNullOrEmpty(viaPoints) || (results.Count == 0 || results[0].Name == null))
                 {
                     decimal localDistance = 0.00M;
-                    var via = viaPoints.Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                    var via = viaPoints.ToStr().Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
                     if (!string.IsNullOrEmpty(viaPoints) && via != null && via.Count() > 0)
                     {
                         int count = via.Count();
@@ -665,7 +665,7 @@ namespace CustomerService
                 {
                     decimal localDistance = 0.00M;
 
-                    var via = viaPoints.Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                    var via = viaPoints.ToStr().Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
 
                     if (via != null && via.Count() > 0)
                     {
@@ -1503,7 +1503,7 @@ namespace CustomerService
 
 
                 }
-                var via = viaPoints.Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                var via = viaPoints.ToStr().Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
 
                 var percentageFares = db.Fare_Percentages.Where(c => c.ClientID == defaultclientId).ToList();
 
@@ -1728,7 +1728,7 @@ namespace CustomerService
 
 
                 }
-                var via = viaPoints.Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                var via = viaPoints.ToStr().Split(new string[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
 
                 var percentageFares = db.Fare_Percentages.Where(c => c.ClientID == defaultclientId).ToList();
 

@@ -63,7 +63,7 @@ namespace CustomerService
                     else
                         toAddresss = GetPostCodeMatch(toAddresss2);
                 }
-                string[] array1 = viaPoints.Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] array1 = viaPoints.ToStr().Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
                 string firstPoint = fromAddresss;
                 string lastPoint = toAddresss;
 
@@ -197,7 +197,7 @@ namespace CustomerService
                     else
                         toAddresss = GetPostCodeMatch(toAddresss2);
                 }
-                string[] array1 = viaPoints.Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] array1 = viaPoints.ToStr().Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
                 string firstPoint = fromAddresss;
                 string lastPoint = toAddresss;
 

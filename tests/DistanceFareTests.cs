@@ -23,6 +23,9 @@ namespace CustomerService.Tests
         {
             var fares = Host.Call(service, method, Arguments(1, "SW1A 2AA", "Address", "E1 6AN", "Address"));
             Assert.Equal(9.44m, Host.Fare(fares, "Saloon", field));
+            var withoutVia = Arguments(1, "SW1A 2AA", "Address", "E1 6AN", "Address");
+            withoutVia.Remove("viaPoints");
+            Assert.Equal(9.44m, Host.Fare(Host.Call(service, method, withoutVia), "Saloon", field));
             if (method.Contains("All"))
             {
                 Assert.Equal(11.55m, Host.Fare(fares, "Estate", field));
