@@ -287,6 +287,7 @@ namespace CustomerService
                             }
                             else if (i == count - 1)
                             {
+                                localDistance += CalculateDistance(via[i - 1].ToStr().ToUpper(), via[i].ToStr().ToUpper());
                                 localDistance += CalculateDistance(via[i].ToStr().ToUpper(), str2);
                             }
                             else
@@ -375,6 +376,7 @@ namespace CustomerService
                             }
                             else if (i == count - 1)
                             {
+                                localDistance += CalculateDistance(via[i - 1].ToStr().ToUpper(), via[i].ToStr().ToUpper());
                                 localDistance += CalculateDistance(via[i].ToStr().ToUpper(), str2);
                             }
                             else
@@ -778,6 +780,7 @@ namespace CustomerService
                             }
                             else if (i == count - 1)
                             {
+                                localDistance += CalculateDistance(via[i - 1].ToStr().ToUpper(), via[i].ToStr().ToUpper());
                                 localDistance += CalculateDistance(via[i].ToStr().ToUpper(), str2);
                             }
                             else

@@ -40,6 +40,12 @@ namespace CustomerService.Tests
             var viaFare = Host.Fare(Host.Call("Service1", "GetFares", Arguments(1, "SW1A 2AA", "Address", "N1 9GU", "Address", "", "E1 6AN")), "Saloon");
             Assert.Equal(15.04m, viaFare);
             Assert.Equal(8.82m, Host.Fare(Host.Call("Service1", "GetFares", Arguments(1, "SW1A 2AA", "Address", "N1 9GU", "Address")), "Saloon"));
+            foreach (var method in new[] { "GetFares", "GetAllFares", "GetAllSystemFares" })
+            {
+                // Two via points: SW1 to E1, E1 to N1 and N1 to W1, 10.12 miles: 5.00 + (10.12 - 2) * 2.00.
+                var arguments = Host.FareArguments(method == "GetFares" ? "Saloon" : "", 1, "SW1A 2AA", "Address", "W1A 1AA", "Address", "", "E1 6AN", "N1 9GU");
+                Assert.Equal(21.24m, Host.Fare(Host.Call("Service1", method, arguments), "Saloon"));
+            }
             Assert.Equal(viaFare, Host.Fare(Host.Call("Service2", "GetVehicleFaresApp", Arguments(1, "SW1A 2AA", "Address", "N1 9GU", "Address", "E1 6AN<<<Address>>>")), "Saloon", "AddCalcFare"));
             Assert.Equal(16m, Host.Fare(Host.Call("Service1", "GetSystemVehicleFares", Arguments(1, "SW1A 2AA", "Address", "N1 9GU", "Address", "E1 6AN")), "Saloon"));
         }
