@@ -533,7 +533,7 @@ namespace CustomerService
             try
             {
                 decimal airportExtraCharges = 0.00M;
-                if (defaultclientId == 46 && fromAddresss.ToStr().ToLower() == "airport")
+                if (defaultclientId == 46 && fromType.ToStr().ToLower() == "airport")
                 {
                     airportExtraCharges = 5.0M;
                 }

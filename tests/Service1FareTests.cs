@@ -56,12 +56,12 @@ namespace CustomerService.Tests
         [Fact]
         public void Client46PaysTheAirportChargeFromAnAirport()
         {
-            // No postcode: the start rate (5.00), rounded, plus 5.00 for client 46 only.
-            var fares = Host.Call("Service1", "GetSystemVehicleFares", Arguments("GetSystemVehicleFares", 46, "airport", "Airport", "LU2 9LY", "Airport"));
-            Assert.Equal(10m, Host.Fare(fares, "Saloon"));
-            Assert.Equal(15m, Host.Fare(fares, "Saloon", "ReturnFare"));
-            fares = Host.Call("Service1", "GetSystemVehicleFares", Arguments("GetSystemVehicleFares", 1, "airport", "Airport", "LU2 9LY", "Airport"));
-            Assert.Equal(5m, Host.Fare(fares, "Saloon"));
+            // Heathrow to Luton, 34.22 miles: 5.00 + 31.22 * 2.20 = 73.68, rounded, plus 5.00 for client 46 only.
+            var fares = Host.Call("Service1", "GetSystemVehicleFares", Arguments("GetSystemVehicleFares", 46, "TW6 1QG", "Airport", "LU2 9LY", "Airport"));
+            Assert.Equal(79m, Host.Fare(fares, "Saloon"));
+            Assert.Equal(153m, Host.Fare(fares, "Saloon", "ReturnFare"));
+            fares = Host.Call("Service1", "GetSystemVehicleFares", Arguments("GetSystemVehicleFares", 1, "TW6 1QG", "Airport", "LU2 9LY", "Airport"));
+            Assert.Equal(70m, Host.Fare(fares, "Saloon"));
         }
 
         [Theory]
