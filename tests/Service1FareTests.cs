@@ -30,6 +30,7 @@ namespace CustomerService.Tests
             if (method.Contains("All"))
             {
                 Assert.Equal(60m, Host.Fare(fares, "MPV"));
+                Assert.Equal(4m, Host.Fare(fares, "MPV", "HandLuggages"));
             }
         }
 
@@ -86,6 +87,10 @@ namespace CustomerService.Tests
 
             fares = Host.Call("Service1", "GetVehicleFaresApp", Arguments("GetVehicleFaresApp", 1, "W1A 1AA", "Address", "W1A 1AA", "Address", "TW6 1QG<<<Airport>>>"));
             Assert.Equal(90m, Host.Fare(fares, "Saloon"));
+
+            // A leg priced by miles (TW6 -> E1, 53) is added to the same row as a fixed one (W1 -> TW6, 52).
+            fares = Host.Call("Service1", "GetAllVehicleFaresApp", Arguments("GetAllVehicleFaresApp", 1, "W1A 1AA", "Address", "E1 6AN", "Address", "TW6 1QG<<<Airport>>>"));
+            Assert.Equal(110m, Host.Fare(fares, "Estate"));
         }
     }
 }
