@@ -401,7 +401,7 @@ namespace CustomerService
                         localDistance = CalculateDistance(str1, str2);
                     }
                     query = db.spGetFare_Milevise(localDistance, defaultclientId, fromType, 0).Select(a => new
-                    { Name = a.Name, StartRate = a.StartRate, HandLuggages = a.HandLuggages, NoOfLuggages = a.NoOfLuggages, NoOfPassengers = a.NoOfPassengers, SortOrder = a.SortOrder, StartRateValidMiles = (decimal?)null, Fare = Math.Round(a.Fare.ToDecimal(), 2), ReturnFare = Math.Round(a.Fare.ToDecimal(), 2) }).OrderBy(a => a.SortOrder);
+                    { Name = a.Name, StartRate = a.StartRate, HandLuggages = a.HandLuggages, NoOfLuggages = a.NoOfLuggages, NoOfPassengers = a.NoOfPassengers, SortOrder = a.SortOrder, StartRateValidMiles = (decimal?)null, Fare = Math.Round(a.Fare.ToDecimal(), 2), ReturnFare = Math.Round(a.Fare.ToDecimal(), 2) * 2 }).OrderBy(a => a.SortOrder);
                     results = query.ToList();
                 }
 
@@ -805,7 +805,7 @@ namespace CustomerService
                         localDistance = CalculateDistance(str1, str2);
                     }
                     var query1 = db.spGetFare_Milevise(localDistance, defaultclientId, fromType, 0.00M).Select(a => new
-                    { Name = a.Name, StartRate = a.StartRate, HandLuggages = a.HandLuggages, NoOfLuggages = a.NoOfLuggages, NoOfPassengers = a.NoOfPassengers, SortOrder = a.SortOrder, StartRateValidMiles = (decimal?)null, Fare = Math.Round(a.Fare.ToDecimal(), 2), ReturnFare = Math.Round(a.Fare.ToDecimal(), 2) }).OrderBy(a => a.SortOrder);
+                    { Name = a.Name, StartRate = a.StartRate, HandLuggages = a.HandLuggages, NoOfLuggages = a.NoOfLuggages, NoOfPassengers = a.NoOfPassengers, SortOrder = a.SortOrder, StartRateValidMiles = (decimal?)null, Fare = Math.Round(a.Fare.ToDecimal(), 2), ReturnFare = Math.Round(a.ReturnFare.ToDecimal(), 2) }).OrderBy(a => a.SortOrder);
                     results = query1.ToList();
                 }
 

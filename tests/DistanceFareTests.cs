@@ -17,15 +17,18 @@ namespace CustomerService.Tests
         [Theory]
         [InlineData("Service1", "GetFares", "Fare")]
         [InlineData("Service1", "GetVehicleFares", "Fare")]
+        [InlineData("Service1", "GetAllFares", "Fare")]
+        [InlineData("Service1", "GetAllSystemFares", "Fare")]
         [InlineData("Service2", "GetVehicleFaresApp", "AddCalcFare")]
         [InlineData("Service2", "GetAllVehicleFaresApp", "AddCalcFare")]
         public void FareFollowsTheDistanceAndTheVehiclesRates(string service, string method, string field)
         {
-            var fares = Host.Call(service, method, Arguments(1, "SW1A 2AA", "Address", "E1 6AN", "Address"));
+            var arguments = Host.FareArguments(method.Contains("All") ? "" : "Saloon", 1, "SW1A 2AA", "Address", "E1 6AN", "Address");
+            var fares = Host.Call(service, method, arguments);
             Assert.Equal(9.44m, Host.Fare(fares, "Saloon", field));
-            var withoutVia = Arguments(1, "SW1A 2AA", "Address", "E1 6AN", "Address");
-            withoutVia.Remove("viaPoints");
-            Assert.Equal(9.44m, Host.Fare(Host.Call(service, method, withoutVia), "Saloon", field));
+            Assert.Equal(18.88m, Host.Fare(fares, "Saloon", "ReturnFare"));
+            arguments.Remove("viaPoints");
+            Assert.Equal(9.44m, Host.Fare(Host.Call(service, method, arguments), "Saloon", field));
             if (method.Contains("All"))
             {
                 Assert.Equal(11.55m, Host.Fare(fares, "Estate", field));
