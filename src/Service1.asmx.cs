@@ -986,6 +986,10 @@ namespace CustomerService
 
                     Distance = miles * totalKM + meterMile * totalMeter;
                 }
+                else
+                {
+                    throw new Exception("No distance found from " + origin + " to " + destination);
+                }
                 if (Distance > 500)
                 {
                     Distance = GetDistance.BetweenTwoPostCodes(origin, destination, "GB", GetDistance.Units.Miles).ToDecimal();
@@ -993,6 +997,7 @@ namespace CustomerService
             }
             catch
             {
+                throw;
             }
             return Distance;
         }

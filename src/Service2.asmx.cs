@@ -902,6 +902,10 @@ namespace CustomerService
                     decimal rateMeterMile=0.00062137119M;
                     distance = (rateMile * miles) + (rateMeterMile * meter);
                 }
+                else
+                {
+                    throw new Exception("No distance found from " + origin + " to " + destination);
+                }
                 if (distance > 500)
                 {
                     distance = (GetDistance.BetweenTwoPostCodes(origin, destination, "GB", GetDistance.Units.Miles)).ToDecimal();
@@ -909,7 +913,7 @@ namespace CustomerService
             }
             catch
             {
-               
+                throw;
             }
             return distance;
         }

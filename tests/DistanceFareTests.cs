@@ -84,12 +84,12 @@ namespace CustomerService.Tests
         }
 
         [Theory]
-        [InlineData("Service1", "GetVehicleFares", "Fare")]
-        [InlineData("Service2", "GetVehicleFaresApp", "AddCalcFare")]
-        public void AnUnknownPostcodeGivesTheStartRate(string service, string method, string field)
+        [InlineData("Service1", "GetVehicleFares")]
+        [InlineData("Service2", "GetVehicleFaresApp")]
+        public void AnUnknownPostcodeIsNotPriced(string service, string method)
         {
-            var fares = Host.Call(service, method, Arguments(1, "ZZ9 9ZZ", "Address", "TR18 2AA", "Address"));
-            Assert.Equal(5m, Host.Fare(fares, "Saloon", field));
+            var answer = Host.Call(service, method, Arguments(1, "ZZ9 9ZZ", "Address", "TR18 2AA", "Address"));
+            Assert.StartsWith("Problem on getting fares No distance found from ", answer);
         }
     }
 }
