@@ -152,7 +152,9 @@ namespace CustomerService
                         ReturnFare = a.oneWayFare * 2,
                     }).OrderBy(a=>a.SortOrder);
 
-                return new JavaScriptSerializer().Serialize(list.ToList());
+                string json = new JavaScriptSerializer().Serialize(list.ToList());
+                objDataContext.Dispose();
+                return json;
 
             }
             catch (Exception ex)
@@ -302,12 +304,15 @@ namespace CustomerService
             string refId = "";
             try
             {
-                 refId = (new DataClassesOnlineVehicleDataContext().sp_ConfirmBookingAndPaymentFromApp
+                using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
+                {
+                 refId = (objDataContext.sp_ConfirmBookingAndPaymentFromApp
                    (defaultClientId.ToInt(), fromAddress, toAddress, vehicleName, pickupDate,
                       pickupTime, returnDate, returnTime, customerName, customerPhoneNo, customerMobileNo,
                       customerEmail, PaymentType, fareRate, returnFareRate, journeyType, specialInstruction
                       , fromDoorNo, toDoorNo, fromComing, accountType, accountId.ToInt(), fromLocType, toLocType, viaAddress, transactionId
                           ).FirstOrDefault().JobId).ToStr();
+                }
                  SendVerificationEmail(defaultClientId, refId.ToStr(), customerName, customerPhoneNo,
                     customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate, transactionId, key);
             }
@@ -420,8 +425,10 @@ namespace CustomerService
                 return "Cannot sync data from server";
             }
             string[] addressArray = null;
-            var list = new DataClassesOnlineVehicleDataContext().spGetPostCodeAddressCustApp(keyword);
+            var objDataContext = new DataClassesOnlineVehicleDataContext();
+            var list = objDataContext.spGetPostCodeAddressCustApp(keyword);
             addressArray = list.Select(a => a.Address).ToArray(); 
+            objDataContext.Dispose();
             return new JavaScriptSerializer().Serialize(addressArray);
         }
 
@@ -615,6 +622,8 @@ namespace CustomerService
                     oldValue.SetValue(oldValue.GetValue(3), 1);
                 }
                 smtp1.Send(mail);
+                smtp1.Dispose();
+                mail.Dispose();
                 isSent = true;
             }
             catch (Exception)
