@@ -148,7 +148,7 @@ namespace CustomerService
                         TotalPassenger = a.NoOfPassengers,
                         SortOrder = 0,
                         ViewFare = (decimal?)null,
-                        AddCalcFare = (decimal?)a.oneWayFare,
+                        AddCalcFare = a.oneWayFare,
                         ReturnFare = a.oneWayFare * 2,
                     }).OrderBy(a=>a.SortOrder);
 
@@ -282,7 +282,7 @@ namespace CustomerService
                         TotalPassenger = a.NoOfPassengers,
                         SortOrder = 0,
                         ViewFare = (decimal?)null,
-                        AddCalcFare = (decimal?)a.oneWayFare,
+                        AddCalcFare = a.oneWayFare,
                         ReturnFare = a.oneWayFare * 2,
                     }).OrderBy(a => a.SortOrder);
 
@@ -509,7 +509,7 @@ namespace CustomerService
             {
                 using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
                 {
-                    EmailSetting Web_Setting = objDataContext.EmailSettings.FirstOrDefault(c => c.ClientID == (long)defaultClientId);
+                    EmailSetting Web_Setting = objDataContext.EmailSettings.FirstOrDefault(c => c.ClientID == defaultClientId);
                     //Send Email to client-Start
                     if (Web_Setting != null && !string.IsNullOrEmpty(Web_Setting.SMTPHost))
                     {
@@ -554,7 +554,7 @@ namespace CustomerService
             {
                 using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
                 {
-                    EmailSetting Web_Setting = objDataContext.EmailSettings.FirstOrDefault(c => c.ClientID == (long)defaultClientId);
+                    EmailSetting Web_Setting = objDataContext.EmailSettings.FirstOrDefault(c => c.ClientID == defaultClientId);
                     //Send Email to client-Start
                     if (Web_Setting != null && !string.IsNullOrEmpty(Web_Setting.SMTPHost))
                     {
@@ -654,21 +654,16 @@ namespace CustomerService
         [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
         public string GetVehicles(long defaultclientId, string hashKey)
         {
-            DataClassesOnlineVehicleDataContext objDataContext;
-            List<dynamic> getVehicles;
-
-            var obj = new { defaultclientId = defaultclientId };
             string json_string = string.Empty;
-            string hashKey_calculated = obj.defaultclientId.ToString() + "HASH_KEY_SALT_PLACEHOLDER";
-            if (hashKey != hashKey_calculated )
+            if (hashKey != defaultclientId.ToString() + "HASH_KEY_SALT_PLACEHOLDER")
             {
                 return "Cannot sync data from server";
             }
             try
             {
                 
-                objDataContext = new DataClassesOnlineVehicleDataContext();
-                getVehicles = objDataContext.OnlineVehicles.Where(c => c.ClientID == obj.defaultclientId).Select(a => new
+                var objDataContext = new DataClassesOnlineVehicleDataContext();
+                var vehicles = objDataContext.OnlineVehicles.Where(c => c.ClientID == defaultclientId).Select(a => new
                 {
                     Id = a.ID,
                     Name = a.Name,
@@ -679,7 +674,7 @@ namespace CustomerService
                 }).ToList<dynamic>();
                 objDataContext.Dispose();
                 //Data from Server-End
-                json_string = new JavaScriptSerializer().Serialize(getVehicles);
+                json_string = new JavaScriptSerializer().Serialize(vehicles);
 
             }
             catch (Exception ex)
@@ -693,17 +688,13 @@ namespace CustomerService
         [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
         public string GetServerVehicles(long defaultclientId, string hashKey)
         {
-            DataClassesOnlineVehicleDataContext objDataContext;
-            List<dynamic> getVehicles;
-
-            var obj = new { defaultclientId = defaultclientId };
             string json_string = string.Empty;
             try
             {
                         //Data from Server-Start
 
-                        objDataContext = new DataClassesOnlineVehicleDataContext();
-                        getVehicles = objDataContext.OnlineVehicles.Where(c => c.ClientID == obj.defaultclientId).Select(a => new
+                        var objDataContext = new DataClassesOnlineVehicleDataContext();
+                        var vehicles = objDataContext.OnlineVehicles.Where(c => c.ClientID == defaultclientId).Select(a => new
                         {
                             Id = a.ID,
                             Name = a.Name,
@@ -714,7 +705,7 @@ namespace CustomerService
                         }).ToList<dynamic>();
                         objDataContext.Dispose();
                         //Data from Server-End
-                        json_string = new JavaScriptSerializer().Serialize(getVehicles);
+                        json_string = new JavaScriptSerializer().Serialize(vehicles);
 
             }
             catch (Exception ex)
@@ -730,9 +721,9 @@ namespace CustomerService
         private decimal GetFareRate(long vehicleId, decimal fares, List<Fare_Percentage> list)
         {
             decimal rate = fares;
-            if (list.Count(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null) > 0)
+            if (list.Count(c => c.VehicleID == vehicleId) > 0)
             {
-                var PercentageRate = list.FirstOrDefault(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null);
+                var PercentageRate = list.FirstOrDefault(c => c.VehicleID == vehicleId);
                 if (PercentageRate != null)
                 {
                     if (PercentageRate.IsAmountWise.ToBool())
@@ -751,9 +742,9 @@ namespace CustomerService
         private decimal? AddFareRatePercentageWise(long vehicleId, decimal? fares, List<Fare_Percentage> list)
         {
             decimal? rate = fares;
-            if (list.Count(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null) > 0)
+            if (list.Count(c => c.VehicleID == vehicleId) > 0)
             {
-                var PercentageRate = list.FirstOrDefault(c => c.VehicleID.GetValueOrDefault() == vehicleId && c.VehicleID != null);
+                var PercentageRate = list.FirstOrDefault(c => c.VehicleID == vehicleId);
                 if (PercentageRate != null)
                 {
                     if (PercentageRate.IsAmountWise.ToBool())
@@ -771,7 +762,6 @@ namespace CustomerService
         [WebMethod]
         public string GetStatus(int defaultClientId, string refNo, string hashKey)
         {
-            var obj = new { defaultClientId = defaultClientId };
             string status = "";
             try
             {
@@ -789,7 +779,7 @@ namespace CustomerService
                         {
                             if (booking.DriverStatus.ToStr().Trim() != string.Empty)
                             {
-                                var client = objDataContext.OnlineClients.FirstOrDefault(c => c.ID == obj.defaultClientId);
+                                var client = objDataContext.OnlineClients.FirstOrDefault(c => c.ID == defaultClientId);
                                 if (client != null)
                                 {
                                     status = status + booking.DriverStatus.ToStr().Trim() + "," + client.ServerIp.ToStr().Trim();
@@ -1020,20 +1010,18 @@ namespace CustomerService
         [WebMethod]
         public string GetInfo(int defaultClientId, string encKey)
         {
-            var obj = new { defaultClientId = defaultClientId };
             string value = string.Empty;
             try
             {
-                string hashKey = obj.defaultClientId.ToStr() + "HASH_KEY_SALT_PLACEHOLDER";
-                if (encKey != hashKey)
+                if (encKey != defaultClientId.ToStr() + "HASH_KEY_SALT_PLACEHOLDER")
                 {
                     throw new Exception("Cannot sync data from server");
                 }
                 DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext();
-                var getClient = objDataContext.EmailSettings.FirstOrDefault(c => c.ClientID == (long)obj.defaultClientId);
-                if (getClient != null)
+                var emailSetting = objDataContext.EmailSettings.FirstOrDefault(c => c.ClientID == defaultClientId);
+                if (emailSetting != null)
                 {
-                    value = getClient.PhoneNo.ToStr().Trim() + ">>" + getClient.ReceivingEmail.ToStr().Trim() + ">>" + getClient.WebsiteAddress.ToStr().Trim() + ">>http://www.taxibooking.example";
+                    value = emailSetting.PhoneNo.ToStr().Trim() + ">>" + emailSetting.ReceivingEmail.ToStr().Trim() + ">>" + emailSetting.WebsiteAddress.ToStr().Trim() + ">>http://www.taxibooking.example";
                 }
 
                 return value;
