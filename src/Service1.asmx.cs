@@ -1490,11 +1490,11 @@ namespace CustomerService
                 var fromTypeL = fromType.ToStr().ToLower();
                 var fromAddress = fromAddresss.ToStr().ToUpper();
                 var toAddress = toAddresss.ToStr().ToUpper();
-                var str3 = "***";
+                var splitChar = "***";
                 if (!string.IsNullOrEmpty(viaPoints))
                 {
-                    viaPoints = viaPoints.Replace("<<<", str3);
-                    viaPoints = viaPoints + toAddresss + str3 + toType + ">>>";
+                    viaPoints = viaPoints.Replace("<<<", splitChar);
+                    viaPoints = viaPoints + toAddresss + splitChar + toType + ">>>";
 
                 }
                 else
@@ -1518,18 +1518,17 @@ namespace CustomerService
                 if (via != null && via.Count() > 0)
                 {
                     int count = via.Count();
-                    string[] splitAray = null;
-                    string[] splitAray1 = null;
+                    string[] viaPoint = null;
+                    string[] previousViaPoint = null;
                     
                     for (int i = 0; i < count; i++)
                     {
-                        var viaAdd = via[i];
-                        splitAray = viaAdd.Split(new string[] { str3 }, StringSplitOptions.RemoveEmptyEntries);
+                        viaPoint = via[i].Split(new string[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
 
                         if (i == 0)
                         {
-                            toAddresss = splitAray[0].ToStr();
-                            toType = splitAray[1].ToStr();
+                            toAddresss = viaPoint[0].ToStr();
+                            toType = viaPoint[1].ToStr();
                             if (fromTypeL == "airport")
                             {
                                 var obj = db.EmailSettings.Where(c => c.ClientID == defaultclientId).FirstOrDefault();
@@ -1542,11 +1541,11 @@ namespace CustomerService
                         else
                         {
                             airportExtraCharges = 0.00M;
-                            splitAray1 = via[i - 1].Split(new string[] { str3 }, StringSplitOptions.RemoveEmptyEntries);
-                            fromAddresss = splitAray1[0].ToStr();
-                            fromType = splitAray1[1].ToStr();
-                            toAddresss = splitAray[0].ToStr();
-                            toType = splitAray[1].ToStr();
+                            previousViaPoint = via[i - 1].Split(new string[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
+                            fromAddresss = previousViaPoint[0].ToStr();
+                            fromType = previousViaPoint[1].ToStr();
+                            toAddresss = viaPoint[0].ToStr();
+                            toType = viaPoint[1].ToStr();
                             if (fromType.ToLower() == "address")
                                 fromAddress = GetHalfPostCodeMatch(fromAddresss);
                             else
@@ -1743,18 +1742,17 @@ namespace CustomerService
                 if (via != null && via.Count() > 0)
                 {
                     int count = via.Count();
-                    string[] splitAray = null;
-                    string[] splitAray1 = null;
+                    string[] viaPoint = null;
+                    string[] previousViaPoint = null;
 
                     for (int i = 0; i < count; i++)
                     {
-                        var viaAdd = via[i];
-                        splitAray = viaAdd.Split(new string[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
+                        viaPoint = via[i].Split(new string[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
 
                         if (i == 0)
                         {
-                            toAddresss = splitAray[0].ToStr();
-                            toType = splitAray[1].ToStr();
+                            toAddresss = viaPoint[0].ToStr();
+                            toType = viaPoint[1].ToStr();
                             if (fromTypeL == "airport")
                             {
                                 var obj = db.EmailSettings.Where(c => c.ClientID == defaultclientId).FirstOrDefault();
@@ -1767,11 +1765,11 @@ namespace CustomerService
                         else
                         {
                             airportExtraCharges = 0.00M;
-                            splitAray1 = via[i - 1].Split(new string[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
-                            fromAddresss = splitAray1[0].ToStr();
-                            fromType = splitAray1[1].ToStr();
-                            toAddresss = splitAray[0].ToStr();
-                            toType = splitAray[1].ToStr();
+                            previousViaPoint = via[i - 1].Split(new string[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
+                            fromAddresss = previousViaPoint[0].ToStr();
+                            fromType = previousViaPoint[1].ToStr();
+                            toAddresss = viaPoint[0].ToStr();
+                            toType = viaPoint[1].ToStr();
                             if (fromType.ToLower() == "address")
                                 fromAddress = GetHalfPostCodeMatch(fromAddresss);
                             else

@@ -31,13 +31,11 @@ namespace CustomerService
         public string GetAllVehicleFaresApp(long defaultclientId, string fromAddresss, string toAddresss, string fromType, string toType, string viaPoints, string hashKey)
         {
             DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext();
-            List<spGetFare_LocationVise1Result> faresList = new List<spGetFare_LocationVise1Result>();
             try 
             {
                 if (fromType.ToStr().Trim() == string.Empty) fromType = "Address";
                 if (toType.ToStr().Trim() == string.Empty) toType = "Address";
 
-                string locType = fromType.ToStr().ToLower();
                 string fromAddresss2 = fromAddresss.ToStr().ToUpper();
                 string toAddresss2 = toAddresss.ToStr().ToUpper();
                 decimal distance = 0.00M;
@@ -63,33 +61,30 @@ namespace CustomerService
                     else
                         toAddresss = GetPostCodeMatch(toAddresss2);
                 }
-                string[] array1 = viaPoints.ToStr().Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
-                string firstPoint = fromAddresss;
-                string lastPoint = toAddresss;
+                string[] via = viaPoints.ToStr().Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
 
-                if (array1 != null && array1.Count() > 0)
+                if (via != null && via.Count() > 0)
                 {
-                    int arrayLenth = array1.Count();
-                    string matchValue = string.Empty;
-                    string[] tempArray = null;
-                    string[] tempArray2 = null;
+                    int count = via.Count();
+                    string[] viaPoint = null;
+                    string[] previousViaPoint = null;
 
-                    for (int i = 0; i < arrayLenth; i++)
+                    for (int i = 0; i < count; i++)
                     {
-                        tempArray = array1[i].Split(new[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
+                        viaPoint = via[i].Split(new[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
                         if (i == 0)
                         {
-                            toAddresss = tempArray[0].ToStr();
-                            toType = tempArray[1].ToStr();
+                            toAddresss = viaPoint[0].ToStr();
+                            toType = viaPoint[1].ToStr();
 
                         }
                         else
                         {
-                            tempArray2 = array1[i - 1].Split(new[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
-                            fromAddresss = tempArray2[0].ToStr();
-                            fromType = tempArray2[1].ToStr();
-                            toAddresss = tempArray[0].ToStr();
-                            toType = tempArray[1].ToStr();
+                            previousViaPoint = via[i - 1].Split(new[] { splitChar }, StringSplitOptions.RemoveEmptyEntries);
+                            fromAddresss = previousViaPoint[0].ToStr();
+                            fromType = previousViaPoint[1].ToStr();
+                            toAddresss = viaPoint[0].ToStr();
+                            toType = viaPoint[1].ToStr();
 
                             if (fromType.ToLower() == "address")
                                 fromAddresss2 = GetHalfPostCodeMatch(fromAddresss);
@@ -170,13 +165,11 @@ namespace CustomerService
         public string GetVehicleFaresApp(long defaultclientId, string vehicleName, string fromAddresss, string toAddresss, string fromType, string toType, string viaPoints, string hashKey)
         {
             DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext();
-            List<spGetFare_LocationVise1Result> faresList = new List<spGetFare_LocationVise1Result>();
             try
             {
                  if (fromType.ToStr().Trim() == string.Empty) fromType = "Address";
                  if (toType.ToStr().Trim() == string.Empty) toType = "Address";
 
-                string locType = fromType.ToStr().ToLower();
                 string fromAddresss2 = fromAddresss.ToStr().ToUpper();
                 string toAddresss2 = toAddresss.ToStr().ToUpper();
                 decimal distance = 0.00M;
@@ -199,33 +192,30 @@ namespace CustomerService
                     else
                         toAddresss = GetPostCodeMatch(toAddresss2);
                 }
-                string[] array1 = viaPoints.ToStr().Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
-                string firstPoint = fromAddresss;
-                string lastPoint = toAddresss;
+                string[] via = viaPoints.ToStr().Split(new[] { ">>>" }, StringSplitOptions.RemoveEmptyEntries);
 
-                if (array1 != null && array1.Count() > 0)
+                if (via != null && via.Count() > 0)
                 {
-                    int arrayLenth = array1.Count();
-                    string matchValue=string.Empty;
-                    string[]tempArray=null;
-                    string[]tempArray2=null;
+                    int count = via.Count();
+                    string[]viaPoint=null;
+                    string[]previousViaPoint=null;
 
-                    for (int i = 0; i < arrayLenth; i++)
+                    for (int i = 0; i < count; i++)
                     {
-                         tempArray = array1[i].Split(new[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
+                         viaPoint = via[i].Split(new[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
                          if (i == 0)
                          {
-                             toAddresss = tempArray[0].ToStr();
-                             toType = tempArray[1].ToStr();
+                             toAddresss = viaPoint[0].ToStr();
+                             toType = viaPoint[1].ToStr();
 
                          }
                          else
                          {
-                             tempArray2 = array1[i - 1].Split(new[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
-                             fromAddresss = tempArray2[0].ToStr();
-                             fromType = tempArray2[1].ToStr();
-                             toAddresss = tempArray[0].ToStr();
-                             toType = tempArray[1].ToStr();
+                             previousViaPoint = via[i - 1].Split(new[] { "<<<" }, StringSplitOptions.RemoveEmptyEntries);
+                             fromAddresss = previousViaPoint[0].ToStr();
+                             fromType = previousViaPoint[1].ToStr();
+                             toAddresss = viaPoint[0].ToStr();
+                             toType = viaPoint[1].ToStr();
 
                              if (fromType.ToLower() == "address")
                                  fromAddresss2 = GetHalfPostCodeMatch(fromAddresss);
