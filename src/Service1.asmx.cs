@@ -1401,12 +1401,12 @@ namespace CustomerService
                 emailClient.Port = port.ToInt();
                 emailClient.Host = smtp;
                 emailClient.EnableSsl = enableSSL.ToBool();
-                FieldInfo fBox = emailClient.GetType().GetField("transport", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (fBox != null)
+                FieldInfo transport = emailClient.GetType().GetField("transport", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (transport != null)
                 {
-                    FieldInfo field = fBox.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Array array = field.GetValue(fBox.GetValue(emailClient)) as Array;
-                    array.SetValue(array.GetValue(3), 1);
+                    FieldInfo field = transport.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Array authenticationModules = field.GetValue(transport.GetValue(emailClient)) as Array;
+                    authenticationModules.SetValue(authenticationModules.GetValue(3), 1);
                 }
                 emailClient.Send(message);
                 bol = true;
@@ -1440,12 +1440,12 @@ namespace CustomerService
                 emailClient.Port = port.ToInt();
                 emailClient.Host = smtp;
                 emailClient.EnableSsl = enableSSL.ToBool();
-                FieldInfo fBox = emailClient.GetType().GetField("transport", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (fBox != null)
+                FieldInfo transport = emailClient.GetType().GetField("transport", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (transport != null)
                 {
-                    FieldInfo field = fBox.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Array array = field.GetValue(fBox.GetValue(emailClient)) as Array;
-                    array.SetValue(array.GetValue(3), 1);
+                    FieldInfo field = transport.GetValue(emailClient).GetType().GetField("authenticationModules", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Array authenticationModules = field.GetValue(transport.GetValue(emailClient)) as Array;
+                    authenticationModules.SetValue(authenticationModules.GetValue(3), 1);
                 }
                 emailClient.Send(message);
                 result = "true";
