@@ -914,8 +914,8 @@ namespace CustomerService
                 MatchCollection matches = reg.Matches(value);
                 foreach (Match m0 in matches)
                 {
-                    if (!m0.Value.ToString().IsAlpha())
-                        s = s + m0.Value.ToString() + " ";
+                    if (!m0.Value.IsAlpha())
+                        s = s + m0.Value + " ";
                 }
             }
             return s.Trim();
@@ -939,8 +939,8 @@ namespace CustomerService
                 MatchCollection matches = reg.Matches(value);
                 foreach (Match m0 in matches)
                 {
-                    if (!m0.Value.ToString().IsAlpha())
-                        s = s + m0.Value.ToString() + " ";
+                    if (!m0.Value.IsAlpha())
+                        s = s + m0.Value + " ";
                 }
             }
             if (s.WordCount() == 2 && s.Contains(" "))
@@ -980,11 +980,11 @@ namespace CustomerService
                                            where a[1].ToStr().Contains(" m")
                                            select a[1].ToStr().Strip("m").Trim().ToDecimal()).Sum()) / 2;
 
-                    decimal miles = 0.621M;
+                    decimal rateMile = 0.621M;
 
-                    decimal meterMile = 0.00062137119M;
+                    decimal rateMeterMile = 0.00062137119M;
 
-                    Distance = miles * totalKM + meterMile * totalMeter;
+                    Distance = rateMile * totalKM + rateMeterMile * totalMeter;
                 }
                 else
                 {
@@ -1030,11 +1030,11 @@ namespace CustomerService
                                            where a[1].ToStr().Contains(" m")
                                            select a[1].ToStr().Strip("m").Trim().ToDecimal()).Sum()) / 2;
 
-                    decimal miles = 0.621M;
+                    decimal rateMile = 0.621M;
 
-                    decimal meterMile = 0.00062137119M;
+                    decimal rateMeterMile = 0.00062137119M;
 
-                    Distance = miles * totalKM + meterMile * totalMeter;
+                    Distance = rateMile * totalKM + rateMeterMile * totalMeter;
                 }
                 if (Distance > 500)
                 {
@@ -1065,8 +1065,8 @@ namespace CustomerService
                 MatchCollection matches = reg.Matches(value);
                 foreach (Match m0 in matches)
                 {
-                    if (!m0.Value.ToStr().IsAlpha())
-                        s = s + m0.Value.ToStr() + " ";
+                    if (!m0.Value.IsAlpha())
+                        s = s + m0.Value + " ";
                 }
             }
             return s.Trim();

@@ -808,22 +808,22 @@ namespace CustomerService
             string pc = "";
             string pattern = @"^(GIR 0AA)|((([A-PR-UWYZ][0-9][0-9]?)|(([A-PR-UWYZ][A-HK-Y][0-9][0-9]?)|(([A-PR-UWYZ][0-9][A-HJKSTUW])|([A-PR-UWYZ][A-HK-Y][0-9][ABEHMNPRVWXY])))) [0-9][A-BD-HJLNP-UW-Z]{2})$";
 
-            Regex objAlphaPattern = new Regex(pattern);
-            Match mhA = objAlphaPattern.Match(value);
-            if (mhA != null)
-                pc = mhA.Value;
-            if (mhA.Value == "")
+            Regex reg = new Regex(pattern);
+            Match m = reg.Match(value);
+            if (m != null)
+                pc = m.Value;
+            if (m.Value == "")
             {
                 pattern = @"[A-Z]{1,2}[0-9R][0-9A-Z]?";
 
-                objAlphaPattern = new Regex(pattern);
-                MatchCollection mh = objAlphaPattern.Matches(value);
+                reg = new Regex(pattern);
+                MatchCollection matches = reg.Matches(value);
 
 
-                foreach (Match mat in mh)
+                foreach (Match m0 in matches)
                 {
-                    if (!mat.Value.IsAlpha())
-                        pc = pc + mat.Value.ToString() + " ";
+                    if (!m0.Value.IsAlpha())
+                        pc = pc + m0.Value + " ";
                 }
             }
             return pc.Trim();
@@ -834,22 +834,22 @@ namespace CustomerService
             string pc = "";
             string pattern = @"^(GIR 0AA)|((([A-PR-UWYZ][0-9][0-9]?)|(([A-PR-UWYZ][A-HK-Y][0-9][0-9]?)|(([A-PR-UWYZ][0-9][A-HJKSTUW])|([A-PR-UWYZ][A-HK-Y][0-9][ABEHMNPRVWXY])))) [0-9][A-BD-HJLNP-UW-Z]{2})$";
 
-            Regex objAlphaPattern = new Regex(pattern);
-            Match mhA = objAlphaPattern.Match(value);
-            if (mhA != null)
-                pc = mhA.Value;
-            if (mhA.Value == "")
+            Regex reg = new Regex(pattern);
+            Match m = reg.Match(value);
+            if (m != null)
+                pc = m.Value;
+            if (m.Value == "")
             {
                 pattern = @"[A-Z]{1,2}[0-9R][0-9A-Z]?";
 
-                objAlphaPattern = new Regex(pattern);
-                MatchCollection mh = objAlphaPattern.Matches(value);
+                reg = new Regex(pattern);
+                MatchCollection matches = reg.Matches(value);
 
 
-                foreach (Match mat in mh)
+                foreach (Match m0 in matches)
                 {
-                    if (!mat.Value.IsAlpha())
-                        pc = pc + mat.Value.ToString() + " ";
+                    if (!m0.Value.IsAlpha())
+                        pc = pc + m0.Value + " ";
                 }
             }
             if (pc.WordCount() == 2 && pc.Contains(" "))
@@ -875,21 +875,21 @@ namespace CustomerService
                 destination = destination  + ", UK";
                 string url = "http://maps.googleapis.com/maps/api/directions/xml?origin=" + origin + "&destination=" + destination + "&sensor=false";
 
-                XmlTextReader tr = new XmlTextReader(url);
-                tr.DtdProcessing = DtdProcessing.Prohibit;
-                tr.WhitespaceHandling = WhitespaceHandling.Significant;
+                XmlTextReader reader = new XmlTextReader(url);
+                reader.DtdProcessing = DtdProcessing.Prohibit;
+                reader.WhitespaceHandling = WhitespaceHandling.Significant;
                 DataSet ds = new DataSet();
-                ds.ReadXml(tr);
-                tr.Close();
-                DataTable distanceRow = ds.Tables["distance"];
-                if (distanceRow != null)
+                ds.ReadXml(reader);
+                reader.Close();
+                DataTable distanceTable = ds.Tables["distance"];
+                if (distanceTable != null)
                 {
 
-                    decimal miles = (distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
-                    decimal meter = distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
+                    decimal totalKM = (distanceTable.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
+                    decimal totalMeter = distanceTable.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
                     decimal rateMile = 0.621M;
                     decimal rateMeterMile=0.00062137119M;
-                    distance = (rateMile * miles) + (rateMeterMile * meter);
+                    distance = (rateMile * totalKM) + (rateMeterMile * totalMeter);
                 }
                 else
                 {
@@ -922,20 +922,20 @@ namespace CustomerService
                 string url = "http://maps.googleapis.com/maps/api/directions/xml?origin=" + origin + "&destination=" + destination + "&sensor=false";
                 refUrl = url;
 
-                XmlTextReader tr = new XmlTextReader(url);
-                tr.DtdProcessing = DtdProcessing.Prohibit;
-                tr.WhitespaceHandling = WhitespaceHandling.Significant;
+                XmlTextReader reader = new XmlTextReader(url);
+                reader.DtdProcessing = DtdProcessing.Prohibit;
+                reader.WhitespaceHandling = WhitespaceHandling.Significant;
                 DataSet ds = new DataSet();
-                ds.ReadXml(tr);
-                DataTable distanceRow = ds.Tables["distance"];
-                if (distanceRow != null)
+                ds.ReadXml(reader);
+                DataTable distanceTable = ds.Tables["distance"];
+                if (distanceTable != null)
                 {
 
-                    decimal miles = (distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
-                    decimal meter = distanceRow.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
+                    decimal totalKM = (distanceTable.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains("km")).Sum(c => c[1].ToStr().Strip("km").Trim().ToDecimal())) / 2;
+                    decimal totalMeter = distanceTable.Rows.OfType<DataRow>().Where(c => c[1].ToStr().Contains(" m")).Sum(c => c[1].ToStr().Strip("m").Trim().ToDecimal()) / 2;
                     decimal rateMile = 0.621M;
                     decimal rateMeterMile = 0.00062137119M;
-                    distance = (rateMile * miles) + (rateMeterMile * meter);
+                    distance = (rateMile * totalKM) + (rateMeterMile * totalMeter);
                 }
                 if (distance > 500)
                 {
@@ -954,22 +954,22 @@ namespace CustomerService
             string pc = "";
             string pattern = @"^(GIR 0AA)|((([A-PR-UWYZ][0-9][0-9]?)|(([A-PR-UWYZ][A-HK-Y][0-9][0-9]?)|(([A-PR-UWYZ][0-9][A-HJKSTUW])|([A-PR-UWYZ][A-HK-Y][0-9][ABEHMNPRVWXY])))) [0-9][A-BD-HJLNP-UW-Z]{2})$";
 
-            Regex objAlphaPattern = new Regex(pattern);
-            Match mhA = objAlphaPattern.Match(value);
-            if (mhA != null)
-                pc = mhA.Value;
-            if (mhA.Value == "")
+            Regex reg = new Regex(pattern);
+            Match m = reg.Match(value);
+            if (m != null)
+                pc = m.Value;
+            if (m.Value == "")
             {
                 pattern = @"[A-Z]{1,2}[0-9R][0-9A-Z]?";
 
-                objAlphaPattern = new Regex(pattern);
-                MatchCollection mh = objAlphaPattern.Matches(value);
+                reg = new Regex(pattern);
+                MatchCollection matches = reg.Matches(value);
 
 
-                foreach (Match mat in mh)
+                foreach (Match m0 in matches)
                 {
-                    if (!mat.Value.ToStr().IsAlpha())
-                        pc = pc + mat.Value.ToStr() + " ";
+                    if (!m0.Value.IsAlpha())
+                        pc = pc + m0.Value + " ";
                 }
             }
             return pc.Trim();
