@@ -49,9 +49,7 @@ namespace CustomerService
             customerdatasource.Add(c2);
             // Filters on id only; Name is ignored. An id other than 1 or 2 yields an empty list,
             // not null or a fault.
-            var result = customerdatasource.Where(x => x.CustomerID == input.id).ToList();
-
-            return result;
+            return customerdatasource.Where(x => x.CustomerID == input.id).ToList();
         }
 
         public string PostImage(System.IO.Stream sm)

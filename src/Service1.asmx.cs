@@ -332,8 +332,7 @@ namespace CustomerService
         [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
         public string GetAllFares(long defaultclientId, string fromAddresss, string toAddress, string fromType, string toType, string[] via, string hashKey)
         {
-            string merphash = hashKey.ToStr();
-            if (merphash != (defaultclientId + fromAddresss + toAddress + fromType + toType + "YOUR_HASH_SALT"))
+            if (hashKey.ToStr() != (defaultclientId + fromAddresss + toAddress + fromType + toType + "YOUR_HASH_SALT"))
             {
                 return "Problem on getting fares";
             }
@@ -736,8 +735,7 @@ namespace CustomerService
         [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]
         public string GetAllSystemFares(long defaultclientId, string fromAddresss, string toAddress, string fromType, string toType, string[] via, string hashKey)
         {
-            string merphash = hashKey.ToStr();
-            if (merphash != (defaultclientId + fromAddresss + toAddress + fromType + toType + "YOUR_HASH_SALT"))
+            if (hashKey.ToStr() != (defaultclientId + fromAddresss + toAddress + fromType + toType + "YOUR_HASH_SALT"))
             {
                 return hashKey;
             }
@@ -885,8 +883,7 @@ namespace CustomerService
                 using (var db = new OnlineDataClasses2DataContext())
                 {
                     db.spUpdateBookingFromApp(defaultClientId, refId, "Cancelled");
-                    if (BookingCancelEmail(defaultClientId, refId))
-                    { }
+                    BookingCancelEmail(defaultClientId, refId);
                 }
             }
             catch (Exception ex)
@@ -1190,7 +1187,7 @@ namespace CustomerService
                      customerEmail, PaymentType, fareRate, returnFareRate, journeyType, specialInstruction, fromDoorNo, toDoorNo, fromComing, accountType, accountId.ToInt(), fromLocType, toLocType, viaAddress)
                     .FirstOrDefault();
                 result = id.JobId.ToStr();
-                SendVerificationEmail(defaultClientId, result.ToStr(), customerName, customerPhoneNo, customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate
+                SendVerificationEmail(defaultClientId, result, customerName, customerPhoneNo, customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate
                     , "", key);
                 return result;
             }
@@ -1216,7 +1213,7 @@ namespace CustomerService
                      customerEmail, PaymentType, fareRate, returnFareRate, journeyType, specialInstruction, fromDoorNo, toDoorNo, fromComing, accountType, accountId.ToInt(), fromLocType, toLocType, viaAddress, transactionId)
                     .FirstOrDefault();
                 result = id.JobId.ToStr();               
-                SendVerificationEmail(defaultClientId, result.ToStr(), customerName, customerPhoneNo, customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate
+                SendVerificationEmail(defaultClientId, result, customerName, customerPhoneNo, customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate
                    , transactionId, key);
                 return result;
             }
@@ -1242,9 +1239,9 @@ namespace CustomerService
                      customerEmail, PaymentType, fareRate, returnFareRate, journeyType, specialInstruction, fromDoorNo, toDoorNo, fromComing, accountType, accountId.ToInt(), fromLocType, toLocType, viaAddress, transactionId)
                     .FirstOrDefault();
                 result = id.JobId.ToStr();
-                var refCheck = SendVerificationEmailTest(defaultClientId, result.ToStr(), customerName, customerPhoneNo, customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate
+                var refCheck = SendVerificationEmailTest(defaultClientId, result, customerName, customerPhoneNo, customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate
                    , transactionId, key);
-                result = result + "," + refCheck.ToStr();
+                result = result + "," + refCheck;
                 return result;
             }
             catch (Exception ex)

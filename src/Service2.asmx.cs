@@ -296,14 +296,14 @@ namespace CustomerService
             {
                 using (DataClassesOnlineVehicleDataContext objDataContext = new DataClassesOnlineVehicleDataContext())
                 {
-                 refId = (objDataContext.sp_ConfirmBookingAndPaymentFromApp
+                 refId = objDataContext.sp_ConfirmBookingAndPaymentFromApp
                    (defaultClientId.ToInt(), fromAddress, toAddress, vehicleName, pickupDate,
                       pickupTime, returnDate, returnTime, customerName, customerPhoneNo, customerMobileNo,
                       customerEmail, PaymentType, fareRate, returnFareRate, journeyType, specialInstruction
                       , fromDoorNo, toDoorNo, fromComing, accountType, accountId.ToInt(), fromLocType, toLocType, viaAddress, transactionId
-                          ).FirstOrDefault().JobId).ToStr();
+                          ).FirstOrDefault().JobId.ToStr();
                 }
-                 SendVerificationEmail(defaultClientId, refId.ToStr(), customerName, customerPhoneNo,
+                 SendVerificationEmail(defaultClientId, refId, customerName, customerPhoneNo,
                     customerMobileNo, fromAddress, viaAddress, toAddress, pickupDate, pickupTime, fareRate, transactionId, key);
             }
             catch (Exception ex)
@@ -464,8 +464,7 @@ namespace CustomerService
                 {
                     objDataContext.spUpdateBookingFromApp(defaultClientId, refId, "Cancelled");
                     
-                 if (BookingCancelEmail(defaultClientId, refId))
-                        { }
+                 BookingCancelEmail(defaultClientId, refId);
                 }
             }
             catch (Exception ex)
